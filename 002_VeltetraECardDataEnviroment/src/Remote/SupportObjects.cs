@@ -1,0 +1,11 @@
+namespace Veltetra.ECard.DataEnviroment.Remote {
+    public enum WebRequestError {
+        WebError,
+        EmptyResponse,
+        ParseFailed
+    }
+    public enum HttpRequestType {
+        GET,
+        POST
+    }
+}

@@ -1,0 +1,6 @@
+namespace Veltetra.ECard.Models
+{
+    public class MakeCardVUserInfo : MakeCardUserInfo
+    {
+    }
+}

@@ -1,0 +1,23 @@
+using Veltetra.ECard.Controls.PropertyView;
+using Veltetra.ECard.Models;
+using Veltetra.ECard.Models.ProtocolRequest;
+using Veltetra.ECard.Models.ProtocolResponse;
+using Veltetra.ECard.Models.VProtocolResponse;
+
+namespace Veltetra.ECard.Modules.MakeCard.BatchMakeCard
+{
+    public interface IBatchMakeCardView
+    {
+        void SetPreUserEnable(bool enabled);
+        void SetNextUserEnable(bool enabled);
+        /// <summary>
+        /// The two flags set whether the previous-user and next-user controls are enabled when
+        /// making begins or stops.
+        /// </summary>
+        void SetBeginMakingCard(bool preEnable,bool nxtEnable);
+        void SetStopMakingCard(bool preEnable, bool nxtEnable);
+        void SetCardReaderStatus(string message);
+        void SetCardReaderAction(string message);
+        void SetCardMonitor(string message);
+    }
+}
