@@ -60,7 +60,7 @@ namespace Veltetra.ECard.Models
             get
             {
                 return string.Format(
-                    "Server=127.0.0.1;Port={0};Database=smartCityLocal;User Id=root;Password=<password>;Use Procedure Bodies=true;Charset=utf8mb4;Allow Zero Datetime=True;Convert Zero Datetime=True;",
+                    "Server=127.0.0.1;Port={0};Database=smartCityLocal;User Id=root;Password=<password>;Charset=utf8mb4;Allow Zero Datetime=True;Convert Zero Datetime=True;",
                     LocalServieConfig.LocalDbPort);
             }
         }
@@ -146,9 +146,6 @@ namespace Veltetra.ECard.Models
             cfg.Save(ConfigurationSaveMode.Modified);
             // Refreshing the section makes later ConfigurationManager.AppSettings reads return the
             // saved values instead of cached ones.
-            ConfigurationManager.RefreshSection("appSettings");
-
-            cfg.Save(ConfigurationSaveMode.Modified);
             ConfigurationManager.RefreshSection("appSettings");
         }
     }

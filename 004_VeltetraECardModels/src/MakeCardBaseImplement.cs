@@ -35,7 +35,24 @@ namespace Veltetra.ECard.Models
         /// <summary>
         /// 卡片信息通过验证
         /// </summary>
-        Passed = 6
+        Passed = 6,
+
+        // 005 模块中的其他名称（同值）
+        IsLossed = LossCard, IsCardLost = LossCard,
+        IsHasCard = DataConflict, CardIdNotConsistent = DataConflict,
+        InvalidReadCard = GetAuthDataFailed, CardNetWorkError = GetAuthDataFailed,
+        NotCurrentVillageCard = NotMyVillage, NotSameOrg = NotMyVillage,
+        TechnicianCard = InstallerCard,
+        InvalidCard = FaultBindType, InvalidCardRoleType = FaultBindType,
+        ValidateOk = Passed,
+        /// <summary>
+        /// 验证未完成（初始值）
+        /// </summary>
+        ValidateFailed = 7,
+        /// <summary>
+        /// 已有绑定记录
+        /// </summary>
+        ExistBindingRecord = 8
     }
 
     /// <summary>
@@ -83,6 +100,25 @@ namespace Veltetra.ECard.Models
         /// 临时授权卡
         /// </summary>
         TempCard = 1004,
+
+        // 卡内容层（003）用的同义名称
+        Install = InstallerCard, GP1000 = InstallerCard, F_Lock = InstallerCard,
+        Resident = ResidentCard, R_Lock = ResidentCard,
+        Admin = AdminCard, Admin_Lock = AdminCard,
+        Temp = TempCard, T_Lock = TempCard,
+
+        // 数据层（002/004）用的同义名称
+        Person = ResidentCard, TmpPass = AdminCard, PersonWithTemp = TempCard, StrangerCard = TempCard,
+
+        // 005 模块中的其他名称（同值）：住户/员工卡、管理卡、临时卡
+        House = ResidentCard, TenantCard = ResidentCard, BindingUnit = ResidentCard, UserCard = ResidentCard,
+        特管 = ResidentCard, Phone = ResidentCard, VillageUser = ResidentCard, BindRoom = ResidentCard,
+        BindingLock = AdminCard, 超级管理员卡 = AdminCard, BackCard = AdminCard, 自助账户绑卡 = AdminCard, BindProject = AdminCard,
+        Temporary = TempCard, 临时管理员卡 = TempCard, UnBackCard = TempCard, 社保卡账户绑卡 = TempCard, 卡账户B码 = TempCard, BindBuilding = TempCard,
+        /// <summary>
+        /// 业主卡（不校验小区，只看授权状态）
+        /// </summary>
+        OwnerCard = 1005,
     }
     /// <summary>
     /// 卡片的类型
@@ -121,6 +157,14 @@ namespace Veltetra.ECard.Models
         /// CPUCar卡 PHEIDA标准
         /// </summary>
         CPU = 7,
+
+        // 005 模块中的其他名称（同值）
+        Unknow = UnKnow, Unknown = UnKnow, 未知卡 = UnKnow, iv = UnKnow,
+        CPUCard = CPU,
+
+        // 读卡器返回的卡类型（同义名称）
+        IC_UNKNOWN = UnKnow, IC_MIFARE_STANDARD_1k = Mifare, IC_SHANGHAITONG_DESFIRE = ISO14443A_Type4,
+        IC_MIFARE_STANDARD_4k = S70, IC_CPUUID_SHANGHAITONG = CPU,
     }
     /// <summary>
     /// 授权方式
@@ -134,7 +178,10 @@ namespace Veltetra.ECard.Models
         /// <summary>
         /// TimeSpan
         /// </summary>
-        TimeSpan = 1
+        TimeSpan = 1,
+
+        // 005 模块中的其他名称（同值）
+        PERMANENT = Forever, TIME_LIMIT = TimeSpan
     }
 
     /// <summary>
@@ -184,6 +231,13 @@ namespace Veltetra.ECard.Models
         /// <summary>
         /// FM SO通过HID方式连接
         /// </summary>
-        FM = 3
+        FM = 3,
+
+        // 005 模块中的其他名称（同值）
+        SerialComPort = SerialPortReader, RawHid = FM,
+
+        // 读卡器层（003）用的同义名称：串口读卡器、免驱（USB HID）读卡器
+        Normal = SerialPortReader, Serial = SerialPortReader, JCF13_PLUS = SerialPortReader,
+        FeiMa = FM, UCMC = FM
     }
 }

@@ -27,6 +27,10 @@ namespace Veltetra.ECard.Models
         /// </summary>
         ChooseCardType,
         /// <summary>
+        /// 选择卡片类型（SelectMakeCardTypeView 的名称）
+        /// </summary>
+        MakeCard4 = ChooseCardType,
+        /// <summary>
         /// 制卡界面
         /// </summary>
         Edit
@@ -48,6 +52,19 @@ namespace Veltetra.ECard.Models
         /// <summary>
         /// 未知
         /// </summary>
-        None
+        None,
+        /// <summary>
+        /// 智慧城市
+        /// </summary>
+        SmartCity,
+
+        // 同一网络的其他名称：在线/外网 = Cloud，离线/局域网/城域网 = Intranet（离线主机的本地服务），未知 = None
+        Online = Cloud,
+        ExtranetNetwork = Cloud,
+        Offline = Intranet,
+        IntranetLAN = Intranet,
+        MetropolitanNetwork = Intranet,
+        Unknow = None,
+        Unkown = None
     }
 }

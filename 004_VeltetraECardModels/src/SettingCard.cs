@@ -20,7 +20,10 @@ namespace Veltetra.ECard.Models
         /// <summary>
         /// 未知
         /// </summary>
-        UnUsed = 0x0C
+        UnUsed = 0x0C,
+
+        // 卡内容层（003）用的同义名称
+        Resident = HosterCard, Monitor = VillageCard, InvalidCard = UnUsed
     }
 
     /// <summary>
@@ -43,7 +46,9 @@ namespace Veltetra.ECard.Models
         /// <summary>
         /// 未知
         /// </summary>
-        UnUsed = 0x03
+        UnUsed = 0x03,
+
+        Normal = NormalUse, Active = NormalUse
     }
 
     /// <summary>
@@ -62,7 +67,9 @@ namespace Veltetra.ECard.Models
         /// <summary>
         /// bug卡
         /// </summary>
-        AdminCard = 0x81
+        AdminCard = 0x81,
+
+        None = Normal, NotSet = Normal, InstallCard = SettingCard
     }
 
 
@@ -79,6 +86,8 @@ namespace Veltetra.ECard.Models
         /// 双门卡片
         /// </summary>
         MultiDoor = 0x40,
+
+        Standard = OnlyOneDoor, Fourth = MultiDoor,
     }
 
     /// <summary>
@@ -101,6 +110,8 @@ namespace Veltetra.ECard.Models
         /// <summary>
         /// 未知
         /// </summary>
-        UnUsed = 0x30
+        UnUsed = 0x30,
+
+        Normal = TwoDoor, Password = UnUsed
     }
 }

@@ -3,7 +3,6 @@ using Veltetra.ECard.Common;
 using Veltetra.ECard.DataEnviroment.DataChannels;
 using Veltetra.ECard.DataEnviroment.Requests;
 using Veltetra.ECard.Models;
-using Veltetra.MorningStar.Data;
 
 namespace Veltetra.ECard.DataEnviroment.Local
 {

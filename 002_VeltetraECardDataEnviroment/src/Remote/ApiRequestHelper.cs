@@ -52,6 +52,11 @@ namespace Veltetra.ECard.DataEnviroment.Remote
                 cloudRootUrl = "http://" + cloudRootUrl;
             }
 
+            if (!cloudRootUrl.EndsWith("/"))
+            {
+                cloudRootUrl += "/";
+            }
+
             apiUri = new Dictionary<string, string>
             {
                 {"LoginApiForInstall", apiRootUri + "Login/Installer"},

@@ -6,6 +6,8 @@ namespace Veltetra.ECard.DataEnviroment.Remote {
     }
     public enum HttpRequestType {
         GET,
-        POST
+        POST,
+        Get = GET,
+        Post = POST
     }
 }

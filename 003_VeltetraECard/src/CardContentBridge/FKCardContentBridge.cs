@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Veltetra.ECard.App;
-using Veltetra.ECard.DAL;
 using Veltetra.ECard.Helpers;
 using Veltetra.ECard.Models;
 

@@ -91,11 +91,10 @@ namespace Veltetra.ECard.ComPorts
         /// <param name="comPort">串口号</param>
         public CardReader(string comPort)
         {
-            // Sets 115200 baud and 2000 ms read and write timeouts. A ReceivedBytesThreshold of 1
-            // raises DataReceived for every byte.
+            // Sets 115200 baud and 2000 ms read and write timeouts. ReceivedBytesThreshold keeps
+            // its default of 1, which raises DataReceived for every byte.
             var sp = new SerialPort(comPort, 115200);
-            //收到1B切换
-            sp.ReceivedBytesThreshold = 1;
+            //收到1B切换（ReceivedBytesThreshold 默认即为1；Mono 未实现其 set，故不再赋值）
             sp.WriteTimeout = 2000;
             sp.ReadTimeout = 2000;
             if (sp == null)

@@ -108,7 +108,7 @@ namespace Veltetra.ECard.ComPorts
             cmd.EnableTimeout = enableTimeout;
             cmd.Timeout = timeout;
 
-            // Any count other than 1, including 0, sends the two-beep command.
+            // Any count other than 1, including 0, sends the three-beep command (Beep3).
             var result = ExcuteCommand(count == 1 ? FMCommandType.Beep_Once : FMCommandType.Beep_TwiceTimes);
         }
 

@@ -1,7 +1,5 @@
 using System;
 using Veltetra.ECard.HAL;
-using Veltetra.ECard.Unions;
-using Veltetra.ECard.Exceptions;
 using Veltetra.ECard.Helpers;
 using Veltetra.ECard.Models;
 using System.Diagnostics;

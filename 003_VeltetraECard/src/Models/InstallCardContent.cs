@@ -330,7 +330,7 @@ namespace Veltetra.ECard.Models
                 dataItems["VL2"].Data = 0;
                 dataItems["VillageCode2"].Data = this.Property2.VillageCode;
                 dataItems["BuildingCode2"].Data = this.Property2.BuildingCode;
-                dataItems["UnitCode2"].Data = this.Property2.HouseCode;
+                dataItems["UnitCode2"].Data = this.Property2.UnitCode;
             }
 
             if (this.Property3 != null)
@@ -420,12 +420,12 @@ namespace Veltetra.ECard.Models
             dataItem = frame.GetDataItem("XOR1");
 
             byte[] values = fb.GetSegment(5, 7);
-            CardReadWriteHelper.XOr(values);
+            fb.SetByte(CardReadWriteHelper.XOr(values), dataItem.DesignBeginIndex);
 
             dataItem = frame.GetDataItem("XOR2");
 
             values = fb.GetSegment(13, 7);
-            CardReadWriteHelper.XOr(values);
+            fb.SetByte(CardReadWriteHelper.XOr(values), dataItem.DesignBeginIndex);
 
             dataItem = frame.GetDataItem("XOR3");
 

@@ -2,8 +2,6 @@ using System;
 using System.Text;
 using System.Collections.Generic;
 using Veltetra.ECard.HAL;
-using Veltetra.ECard.Unions;
-using Veltetra.ECard.Exceptions;
 using Veltetra.ECard.Helpers;
 using Veltetra.ECard.Models;
 

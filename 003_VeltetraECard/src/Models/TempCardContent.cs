@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Diagnostics;
-using Veltetra.ECard.DAL;
 using Veltetra.ECard.Models;
 using Veltetra.ECard.Helpers;
 using Veltetra.ECard.HAL;

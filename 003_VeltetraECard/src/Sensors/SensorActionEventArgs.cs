@@ -58,7 +58,7 @@ namespace Veltetra.ECard.Sensors
         /// <returns></returns>
         public static SensorActionEventArgs<TSensor> Begin(TSensor sensor, CardInfo cardInfo, SensorAction action, string actionDescription = "")
         {
-            return new SensorActionEventArgs<TSensor>(sensor, cardInfo, action, ActionState.Begin, actionDescription);
+            return new SensorActionEventArgs<TSensor>(sensor, cardInfo, action, ActionState.Begin, null, actionDescription);
         }
 
         /// <summary>

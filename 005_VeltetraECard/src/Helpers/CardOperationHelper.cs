@@ -4,10 +4,6 @@ using DevExpress.XtraEditors;
 using Veltetra.ECard.App;
 using Veltetra.ECard.ComPorts;
 using Veltetra.ECard.DataEnviroment;
-using Veltetra.ECard.DataEnviroment.Proxies;
-using Veltetra.ECard.DataEnviroment.Requests;
-using Veltetra.ECard.DataEnviroment.Responses;
-using Veltetra.ECard.Infrastructure;
 using Veltetra.ECard.Models;
 using Veltetra.ECard.Sensors;
 

@@ -10,7 +10,6 @@ using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 
-using Veltetra.ECard.Infrastructure;
 
 namespace Veltetra.ECard.Helpers
 {
@@ -51,7 +50,7 @@ namespace Veltetra.ECard.Helpers
                 string errmsg = string.Empty;
                 var dt = ExcelHelperExtension.ConvertToDataTable(users);
                   
-                var ms = ExcelProviderFactory.Instance.ExportDT(dt);
+                var ms = ExcelProviderFactory.Instance.ExportDT(dt, null);
 
                 // Any existing output file is replaced by the whole exported stream.
                 if (File.Exists(outFilePath))

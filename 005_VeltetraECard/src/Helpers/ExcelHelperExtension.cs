@@ -6,6 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Reflection;
+using PropertyInfo = System.Reflection.PropertyInfo; // Models has a PropertyInfo too
 using System.Text;
 using Veltetra.ECard.Models;
 using System.Text.RegularExpressions;

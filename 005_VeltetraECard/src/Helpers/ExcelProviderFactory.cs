@@ -1,5 +1,4 @@
 using Veltetra.ECard.Helpers;
-using Veltetra.ECard.Infrastructure;
 
 namespace Veltetra.ECard.Helpers
 {

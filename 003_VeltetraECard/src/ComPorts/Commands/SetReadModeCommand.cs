@@ -12,5 +12,13 @@ namespace Veltetra.ECard.ComPorts.Commands
             // ms.
             Timeout = ConstValue.READ_TIMEOUT;
         }
+
+        /// <summary>
+        /// 设置读卡模式字节（命令的第6个字节，下标5）
+        /// </summary>
+        public void SetReadMode(int mode)
+        {
+            Command[5] = (byte)mode;
+        }
     }
 }

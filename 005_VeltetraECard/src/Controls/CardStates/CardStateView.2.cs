@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using Veltetra.ECard.DataEnviroment.Entities;
-using Veltetra.ECard.DataEnviroment.Common;
 using Veltetra.ECard.DataEnviroment.Remote;
 using Veltetra.ECard.DataEnviroment.Requests;
 using Veltetra.ECard.Helpers;

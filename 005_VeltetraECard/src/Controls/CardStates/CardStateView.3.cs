@@ -1,23 +1,17 @@
 using DevExpress.XtraNavBar;
 using DevExpress.XtraTab;
 using Newtonsoft.Json;
-using Veltetra.ECard.Controls.FeeStrategys;
 using Veltetra.ECard.DataEnviroment;
 using Veltetra.ECard.DataEnviroment.Remote;
-using Veltetra.ECard.DataEnviroment.Requests;
-using Veltetra.ECard.Helper;
 using Veltetra.ECard.Models;
 using Veltetra.ECard.Modules;
-using Veltetra.ECard.ProxyManager;
 using System;
 using System.Collections.Generic;
 using Veltetra.ECard.Modules.MakeCardLog;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using Veltetra.ECard.CardEmulation.FamilyRelation;
 using DevExpress.XtraBars.Docking2010;
 using DevExpress.XtraGrid.Columns;
-using Veltetra.ECard.Controls.SaleCard;
 
 namespace Veltetra.ECard.Controls.CardStates {
     public partial class CardStateView :DevExpress.XtraEditors.XtraUserControl, IModuleView, IMakeCardLog {

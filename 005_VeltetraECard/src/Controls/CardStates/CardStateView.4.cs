@@ -17,12 +17,11 @@ namespace Veltetra.ECard.Controls.CardStates
     using ECard.Models;
     using ECard.Modules;
     using ECard.Modules.Main;
+    using ResourceKeys = Veltetra.ECard.Modules.Main.ResourceKeys; // Core.Main has a shorter copy
     using DevExpress.XtraGrid;
     using DevExpress.XtraGrid.Views.Grid.ViewInfo;
     using ECard.DataEnviroment.Remote;
     using DevExpress.XtraTab;
-    using ECard.Core.Remote;
-    using ECard.Core.Cache;
     using ECard.DataEnviroment.Requests;
 
     /// <summary>

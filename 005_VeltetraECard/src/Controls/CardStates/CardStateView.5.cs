@@ -3,12 +3,10 @@ using System;
 using System.Windows.Forms;
 using Veltetra.ECard.Core;
 using Veltetra.ECard.Core.Main;
-using Veltetra.ECard.Core.SignalR;
 using Veltetra.ECard.Data;
 using Veltetra.ECard.Helpers;
 using Veltetra.ECard.Models;
 using Veltetra.ECard.Modules;
-using Veltetra.ECard.Services;
 
 namespace Veltetra.ECard.Controls.CardStates
 {

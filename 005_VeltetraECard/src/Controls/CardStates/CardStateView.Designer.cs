@@ -366,7 +366,7 @@ namespace Veltetra.ECard.Controls.CardStates
             this.barBtnCancelBind.Id = 0;
             this.barBtnCancelBind.LargeGlyph = global::Veltetra.ECard.Modules.Resource.icon_print_quick_32;
             this.barBtnCancelBind.Name = "barBtnCancelBind";
-            this.barBtnCancelBind.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnReportLoss_ItemClick);
+            this.barBtnCancelBind.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnCancelBind_ItemClick);
             // 
             // barBtnReportLoss
             // 

@@ -230,6 +230,11 @@ namespace Veltetra.ECard.Controls.CardStates {
             pagerA.OnPageChanged += this.pagerA_OnPageChanged;
             pagerT.OnPageChanged += this.pagerT_OnPageChanged;
             pagerLoss.OnPageChanged += this.pagerLoss_OnPageChanged;
+            // Right-click menus of the four grids (report loss, cancel binding, cancel loss).
+            gridResidentCards.MouseUp += this.gridResidentCardsView_MouseUp;
+            gridTempCards.MouseUp += this.gridTempCards_MouseUp;
+            gridAdminCards.MouseUp += this.gridAdminCards_MouseUp;
+            gridLossCards.MouseUp += this.gridLossCards_MouseUp;
         }
         #endregion
 

@@ -4,8 +4,6 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
 using Veltetra.ECard.Helpers;
-using Veltetra.ECard.Models.ProtocolResponse;
-using Veltetra.ECard.Models.ProtocolRequest;
 
 namespace Veltetra.ECard.Controls.CardStates
 {

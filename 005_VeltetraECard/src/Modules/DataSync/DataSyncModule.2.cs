@@ -1,9 +1,6 @@
 using Veltetra.ECard.Helpers;
 using DevExpress.XtraEditors;
 using System.Windows.Forms;
-using Veltetra.ECard.Controls.ServerManage;
-using Veltetra.ECard.Models.ProtocolResponse;
-using Veltetra.ECard.Models.ProtocolRequest;
 using Veltetra.ECard.Models;
 using Veltetra.ECard.Controls;
 

@@ -1,12 +1,8 @@
 using System.Collections.Generic;
 using Veltetra.ECard.Models;
-using Veltetra.ECard.Models.ProtocolResponse;
-using Veltetra.ECard.Models.ProtocolRequest;
 using System.Windows.Forms;
 using Veltetra.ECard.Modules.MakeCardLog;
 using Veltetra.ECard.Controls;
-using Veltetra.ECard.Models.WebAPIRequest;
-using Veltetra.ECard.Models.WebAPIResponse;
 
 namespace Veltetra.ECard.Modules.DataSync
 {

@@ -7,7 +7,6 @@ using Veltetra.ECard.App;
 using Veltetra.ECard.DataEnviroment.Requests;
 using Veltetra.ECard.Helpers;
 using Veltetra.ECard.Models.Sync;
-using Veltetra.ECard.Services.SystemSettings;
 
 namespace Veltetra.ECard.Modules.DataSync
 {

@@ -4,7 +4,6 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors;
 
 using Veltetra.ECard.App;
-using Veltetra.ECard.Common;
 using Veltetra.ECard.Modules.Login;
 using Veltetra.ECard.Models;
 

@@ -91,7 +91,7 @@ namespace Veltetra.ECard.Modules.Main
             // 
             this.btnTestCardReader.Caption = "搜索读卡器";
             this.btnTestCardReader.Id = 1;
-            this.btnTestCardReader.LargeGlyph = global::Veltetra.ECard.Modules.Main.Resource.cardline;
+            this.btnTestCardReader.LargeGlyph = global::Veltetra.ECard.Modules.Resource.cardline;
             this.btnTestCardReader.Name = "btnTestCardReader";
             // 
             // ribbonPageGroup2

@@ -2,23 +2,10 @@ using System;
 using DevExpress.XtraBars;
 using Veltetra.ECard.Core;
 using Veltetra.ECard.Core.Main;
-using Veltetra.ECard.Entities.Queries;
 using Veltetra.ECard.Helpers;
 using DevExpress.XtraBars.Ribbon;
-using Veltetra.ECard.Modules.Floor;
 using Veltetra.ECard.Modules.UserManage;
-using Veltetra.ECard.Modules.ComponentCommon;
-using Veltetra.ECard.Modules.VillageProperty;
-using Veltetra.ECard.Modules.DepartmentManage;
-using Veltetra.ECard.Modules.Room;
 using System.Collections.Generic;
-using Veltetra.ECard.Modules.ResidentManage;
-using Veltetra.ECard.Modules.Owner;
-using Veltetra.ECard.Modules.RelationManage;
-using Veltetra.ECard.Modules.Sequence;
-using Veltetra.ECard.Helpers.Win;
-using Veltetra.ECard.Modules.CardAndFee;
-using Veltetra.ECard.Modules.Service;
 
 namespace Veltetra.ECard.Modules.Main
 {

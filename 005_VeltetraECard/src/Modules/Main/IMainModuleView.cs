@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using Veltetra.ECard.Modules.SystemManage;
 using Veltetra.ECard.Modules.DataSync;
 using Veltetra.ECard.Modules.UserManage;
-using Veltetra.ECard.Modules.CardReader;
-using Veltetra.ECard.Models.ProtocolResponse;
 using Veltetra.ECard.Models;
 
 namespace Veltetra.ECard.Modules.Main

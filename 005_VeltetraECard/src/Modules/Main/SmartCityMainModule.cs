@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using Veltetra.ECard.App;
 using Veltetra.ECard.Core;
 using Veltetra.ECard.Core.Main;
-using Veltetra.ECard.Modules.Properties;
 using Veltetra.ECard.Modules.Utilitiy;
 using Veltetra.ECard.Models;
 

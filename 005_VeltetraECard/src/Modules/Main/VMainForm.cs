@@ -13,8 +13,6 @@ namespace Veltetra.ECard.Modules.Main
     using Veltetra.ECard.App;
     using Veltetra.ECard.Core;
     using Veltetra.ECard.Core.Main;
-    using Veltetra.ECard.Core.Module;
-    using Veltetra.ECard.Core.Module.SystemManage;
     using Veltetra.ECard.Helpers;
     using Veltetra.ECard.Models;
     using Veltetra.ECard.Modules.DataSync;
@@ -74,7 +72,7 @@ namespace Veltetra.ECard.Modules.Main
             this.DoButtonAction(this.btnTestCardReader, () =>
             {
                 var module = GetModule<IMakeCardModule>(ModuleEnum.MakeCard);
-                module.SearchCardReader();
+                module.SearchCardReader(null);
             });
         }
 
@@ -624,7 +622,7 @@ namespace Veltetra.ECard.Modules.Main
                     break;
                 }
                 var module = this.AppContext.ModuleManager.GetModule(ModuleEnum.LoginModule);
-                module.PresentForm(AppContext.WorkForm);
+                module.PresentForm(AppContext.WorkForm, true);
                 // A null CurUser after the login form means no one logged in, and the loop ends.
                 if (AppContext.CurUser != null)
                 {

@@ -6,13 +6,13 @@ namespace Veltetra.ECard.Modules.MakeCard
     using Veltetra.ECard.App;
     using Veltetra.ECard.ComPorts;
     using Veltetra.ECard.Core.Main;
-    using Veltetra.ECard.Data.DataProxys;
     using Veltetra.ECard.Helpers;
     using Veltetra.ECard.Models;
     using Veltetra.ECard.Sensors;
     using System.Windows.Forms;
     using Veltetra.ECard.Modules.Cards;
     using Veltetra.ECard.Modules.Main;
+    using ResourceKeys = Veltetra.ECard.Modules.Main.ResourceKeys; // Core.Main has a shorter copy
     using DevExpress.XtraEditors;
     using DevExpress.XtraBars.Ribbon;
 

@@ -1,7 +1,5 @@
 using System.Windows.Forms;
 using Veltetra.ECard.Core;
-using Veltetra.ECard.Models.ProtocolResponse;
-using Veltetra.ECard.Models.ProtocolRequest;
 
 namespace Veltetra.ECard.Modules.MakeCard
 {

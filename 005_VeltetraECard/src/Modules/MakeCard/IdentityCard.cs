@@ -1,5 +1,4 @@
 using Veltetra.ECard.Models;
-using Veltetra.ECard.Devices.IdCard;
 namespace Veltetra.ECard.Modules.MakeCard
 {
     /// <summary>

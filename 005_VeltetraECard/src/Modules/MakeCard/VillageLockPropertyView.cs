@@ -11,7 +11,6 @@ using DevExpress.Utils;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraTreeList.Nodes;
-using Veltetra.ECard.Common;
 using Veltetra.ECard.App;
 using Veltetra.ECard.Core;
 using Veltetra.ECard.Models;
@@ -261,7 +260,7 @@ namespace Veltetra.ECard.Modules.MakeCard
                         if (usedItem.BuildingCode > 0 && usedItem.HouseCode > 0)
                         {
                             //精确匹配
-                            var items = _srcItems.Where(v => usedItem.HouseCode > 0 && v.HouseCode == usedItem.HouseCode).ToList();
+                            var items = _srcItems.Where(v => usedItem.HouseCode > 0 && v.BuildingCode == usedItem.BuildingCode && v.HouseCode == usedItem.HouseCode).ToList();
                             findItems.AddRange(items);
                         }
                         else if (usedItem.BuildingCode > 0)

@@ -8,14 +8,11 @@ using Veltetra.ECard.Data;
 using Veltetra.ECard.Helpers;
 using Veltetra.ECard.Models;
 using Veltetra.ECard.Modules.DataSync;
-using Veltetra.ECard.Models.Dapper;
-using Veltetra.ECard.Common;
 using Veltetra.ECard.Core;
 using Veltetra.ECard.Modules.Utilitiy;
 using Veltetra.ECard.Modules.Common;
 using System.Runtime.InteropServices;
 using DevExpress.LookAndFeel;
-using Veltetra.ECard.Models.Export;
 
 namespace Veltetra.ECard.Modules.Sys
 {

@@ -34,7 +34,7 @@ namespace Veltetra.ECard.Modules.SystemManage
         /// <summary>
         /// 模块操作列表
         /// </summary>
-        public Models.Command[] Commands { get; set; }
+        public Command[] Commands { get; set; }
         /// <summary>
         /// 功能模块类型
         /// </summary>
@@ -164,6 +164,7 @@ namespace Veltetra.ECard.Modules.SystemManage
 
         public void GetHelp() {
             View = new Sys.PDFViewControl(AppContext);
+            View.Show(AppContext.WorkForm, true);
         }
         #endregion
 

@@ -1,7 +1,5 @@
 using System;
-using Veltetra.ECard.Models.ProtocolResponse;
 using System.Windows.Forms;
-using Veltetra.ECard.Models.ProtocolRequest;
 using DevExpress.XtraTreeList.Nodes;
 using Veltetra.ECard.Core;
 

@@ -6,9 +6,6 @@ using System.Windows.Forms;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.Utils;
 using Veltetra.ECard.Controls;
-using Veltetra.ECard.Controls.PropertyView;
-using Veltetra.ECard.Models.ProtocolResponse;
-using Veltetra.ECard.Models.ProtocolRequest;
 
 namespace Veltetra.ECard.Modules.Utilitiy
 {

@@ -1,14 +1,11 @@
 using Newtonsoft.Json;
 using Veltetra.ECard.DataEnviroment;
 using Veltetra.ECard.DataEnviroment.Remote;
-using Veltetra.ECard.DataEnviroment.Requests;
 using Veltetra.ECard.Helpers;
 using Veltetra.ECard.Models;
-using Veltetra.ECard.Modules.Controls;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Veltetra.ECard.Models.NFC;
 
 namespace Veltetra.ECard.Modules.Utilitiy
 {

@@ -1,6 +1,3 @@
-using Veltetra.MorningStar.Data;
-using Veltetra.MorningStar.Services;
-
 namespace Veltetra.ECard.Data
 {
     class ProductCatagoryAttributesValuesService

@@ -57,11 +57,11 @@ namespace Veltetra.ECard.Modules.Login.Village
                 ((CollectionBase)villages.Properties.Items).Clear();
                 foreach (string vPath in villageDirList)
                 {
-                    i++;
                     var diritem = new DirectoryInfo(vPath);
                     var dirName = diritem.Name;
                     if (!dirName.Equals("open") && !dirName.Equals("cpy"))
                     {
+                        i++;
                         string villageCode = Path.Combine(userRoot, vPath);
                         var userFileList = Directory.GetFiles(villageCode);
                         villages.Properties.Items.Add(dirName);

@@ -13,12 +13,8 @@ using DevExpress.XtraEditors.Controls;
 using Veltetra.ECard.App;
 using Veltetra.ECard.ComPorts;
 using Veltetra.ECard.Data;
-using Veltetra.ECard.DataEnviroment.Requests;
-using Veltetra.ECard.DataEnviroment.Responses;
 using Veltetra.ECard.Helpers;
-using Veltetra.ECard.LocalData;
 using Veltetra.ECard.Models;
-using Veltetra.ECard.Modules.MakeCard.CardReadAndMakeCard;
 using Veltetra.ECard.Modules.UserManage;
 using Veltetra.ECard.Modules.UserManage.Village;
 using Veltetra.ECard.Sensors;
@@ -150,7 +146,7 @@ namespace Veltetra.ECard.Modules.MakeCard.BatchMakeCard
                 };
             }
 
-            this.batchView.SetCardReaderStatus(Resource.CardReadSearch_Find);
+            this.batchView.SetCardReaderStatus(string.Format(Resource.CardReadSearch_Find, ""));
 
             // 
             // userManageUserInfo
@@ -546,7 +542,7 @@ namespace Veltetra.ECard.Modules.MakeCard.BatchMakeCard
             //将视图数据转换成写卡数据
             var cardData = AppContext.ConvertBridge.CreateCardContent(cardContent);
             //调用读卡器写卡
-            if (this.cardContent == null)
+            if (cardData == null)
             {
                 throw new InvalidOperationException("写卡内容为空！");
             }
@@ -770,7 +766,7 @@ namespace Veltetra.ECard.Modules.MakeCard.BatchMakeCard
             base.OnCardReaderEndSearch(e);
             if (SensorController.Controller.CardReader != null)
             {
-                this.batchView.SetCardReaderStatus(Resource.CardReadSearch_Find);
+                this.batchView.SetCardReaderStatus(string.Format(Resource.CardReadSearch_Find, ""));
             }
             else
             {

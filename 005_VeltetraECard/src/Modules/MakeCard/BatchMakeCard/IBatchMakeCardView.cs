@@ -1,8 +1,4 @@
-using Veltetra.ECard.Controls.PropertyView;
 using Veltetra.ECard.Models;
-using Veltetra.ECard.Models.ProtocolRequest;
-using Veltetra.ECard.Models.ProtocolResponse;
-using Veltetra.ECard.Models.VProtocolResponse;
 
 namespace Veltetra.ECard.Modules.MakeCard.BatchMakeCard
 {

@@ -1,5 +1,3 @@
-using Veltetra.ECard.Models.ProtocolResponse;
-using Veltetra.ECard.Models.ProtocolRequest;
 using Veltetra.ECard.Controls;
 
 namespace Veltetra.ECard.Modules.MakeCard.IdentityMakeCard

@@ -29,7 +29,7 @@ namespace Veltetra.ECard.Modules.MakeCard.IdentityMakeCard
         private void InitializeComponent()
         {
             this.makeCardView = new Veltetra.ECard.Modules.MakeCard.MakeCardView();
-            this.identityInfoView = new Veltetra.ECard.Modules.MakeCard.IdentityInfoView();
+            this.identityInfoView = new Veltetra.ECard.Modules.MakeCard.IdentityMakeCard.IdentityInfoView();
             this.layoutControl1 = new DevExpress.XtraLayout.LayoutControl();
             this.layoutControlGroup1 = new DevExpress.XtraLayout.LayoutControlGroup();
             this.layoutControlItem1 = new DevExpress.XtraLayout.LayoutControlItem();

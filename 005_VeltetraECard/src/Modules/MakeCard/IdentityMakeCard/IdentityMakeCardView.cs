@@ -13,9 +13,9 @@ using Veltetra.ECard.Core.Main;
 using Veltetra.ECard.Data;
 using Veltetra.ECard.DataEnviroment.Requests;
 using Veltetra.ECard.Helpers;
-using Veltetra.ECard.includes.sources;
 using Veltetra.ECard.Models;
 using Veltetra.ECard.Modules.Main;
+using ResourceKeys = Veltetra.ECard.Modules.Main.ResourceKeys; // Core.Main has a shorter copy
 using Veltetra.ECard.Modules.UserManage;
 using Veltetra.ECard.Modules.UserManage.Company;
 using Veltetra.ECard.Modules.UserManage.Office;
@@ -28,7 +28,7 @@ namespace Veltetra.ECard.Modules.MakeCard.IdentityMakeCard
     /// <summary>
     /// 身份证开卡模块视图
     /// </summary>
-    public partial class IdentityMakeCardView : BaseMakeCardView, IIdentityMakeCardView
+    public partial class IdentityMakeCardView : BaseMakeCardView, IIdentityMakeCardView, IModuleView
     {
         private IdentityChooseMatchView _identityMatchView;
         private CardIdentityInfo UserIdentity;
@@ -638,7 +638,7 @@ namespace Veltetra.ECard.Modules.MakeCard.IdentityMakeCard
 
                     BaseCardContent writeContent = AppContext.ConvertBridge.CreateCardContent(cardContent);
 
-                    if (cardContent == null)
+                    if (writeContent == null)
                         throw new InvalidOperationException("写卡内容为空！");
 
                     byte[] idData = CardReadWriteHelper.HexStringToByteArray(cardContent.CardInfo.CardId);

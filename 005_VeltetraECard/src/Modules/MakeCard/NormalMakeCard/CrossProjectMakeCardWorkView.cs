@@ -10,7 +10,6 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using Newtonsoft.Json;
 using Veltetra.ECard.App;
-using Veltetra.ECard.Common.Enums;
 using Veltetra.ECard.DataEnviroment.Requests;
 using Veltetra.ECard.DataEnviroment.Remote;
 using Veltetra.ECard.Helpers;

@@ -16,13 +16,11 @@ namespace Veltetra.ECard.Modules.MakeCard.NormalMakeCard
     using Helpers;
     using Models;
     using Modules.Main;
+    using ResourceKeys = Veltetra.ECard.Modules.Main.ResourceKeys; // Core.Main has a shorter copy
     using ComPorts;
     using Veltetra.ECard.App;
     using Veltetra.ECard.Data;
-    using Veltetra.ECard.Data.Apis;
-    using Veltetra.ECard.Infrastructure.BitCoding;
 
-    using Veltetra.ECard.Infrastructure.Com;
 
     #endregion
 
@@ -327,7 +325,7 @@ namespace Veltetra.ECard.Modules.MakeCard.NormalMakeCard
                 {
                     BaseCardContent card = this.AppContext.ConvertBridge.CreateCardContent(this.cardContent);
 
-                    if (this.cardContent == null)
+                    if (card == null)
                     {
                         // 检验界面输入有效性，并核对数据,如果无效，直接返回
                         var error = new InvalidOperationException("写卡内容为空！");
@@ -342,7 +340,7 @@ namespace Veltetra.ECard.Modules.MakeCard.NormalMakeCard
 
                         var uid = CardReadWriteHelper.HexStringToByteArray(this.cardContent.CardInfo.CardId);
                         // The card id is hex text; its bytes go to Wrap as the uid.
-                        byte[] buff = card.Wrap(necessary: true,uid:uid);
+                        byte[] buff = card.Wrap(true, uid);
                         int returnCode = SensorController.Controller.WriteCardData(buff);
                         // The log kind follows the emptiness of the card content: empty means a
                         // make-card log, otherwise an auth-update log. The return code is logged

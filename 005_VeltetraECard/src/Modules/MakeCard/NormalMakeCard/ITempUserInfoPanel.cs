@@ -1,5 +1,4 @@
 using Veltetra.ECard.Models;
-using Veltetra.ECard.Models.ProtocolRequest;
 
 namespace Veltetra.ECard.Modules.MakeCard.NormalMakeCard
 {

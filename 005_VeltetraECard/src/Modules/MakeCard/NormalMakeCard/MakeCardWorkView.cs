@@ -1,9 +1,7 @@
 using DevExpress.XtraEditors;
 using Veltetra.ECard.App;
 using Veltetra.ECard.Helpers;
-using Veltetra.ECard.Managers;
 using Veltetra.ECard.Models;
-using Veltetra.ECard.Modules.Base;
 using Veltetra.ECard.Sensors;
 using Newtonsoft.Json;
 using System;

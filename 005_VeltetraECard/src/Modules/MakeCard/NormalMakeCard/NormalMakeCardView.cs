@@ -5,10 +5,10 @@ using System.Windows.Forms;
 using Veltetra.ECard.App;
 using Veltetra.ECard.ComPorts;
 using Veltetra.ECard.Core.Main;
-using Veltetra.ECard.DataEnviroment.Requests;
 using Veltetra.ECard.Helpers;
 using Veltetra.ECard.Models;
 using Veltetra.ECard.Modules.Main;
+using ResourceKeys = Veltetra.ECard.Modules.Main.ResourceKeys; // Core.Main has a shorter copy
 using Veltetra.ECard.Sensors;
 
 namespace Veltetra.ECard.Modules.MakeCard.NormalMakeCard
@@ -394,7 +394,7 @@ namespace Veltetra.ECard.Modules.MakeCard.NormalMakeCard
                     }
                     // Built after the lock replacement, so the written content includes it.
                     var writeCardContent = AppContext.ConvertBridge.CreateCardContent(cardContent);
-                    if (cardContent == null)
+                    if (writeCardContent == null)
                     {
                         throw new InvalidOperationException("写卡内容为空！");
                     }

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using Veltetra.ECard.App;
-using Veltetra.ECard.Core.Enums;
 using Veltetra.ECard.Helpers;
 using Veltetra.ECard.Models;
 

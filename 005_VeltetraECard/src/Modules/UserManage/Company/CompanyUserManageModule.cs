@@ -35,7 +35,7 @@ namespace Veltetra.ECard.Modules.UserManage.Company
             }
 
             var c = this.View as ICompanyUserManageView;
-            UserControlMode mode = Core.UserControlMode.Manager;
+            UserControlMode mode = UserControlMode.Manager;
             // When given, args[0] must be a boxed UserControlMode; a value of an unrelated type
             // throws InvalidCastException. With no args the mode stays Manager.
             if (args != null && args.Length > 0)

@@ -39,7 +39,7 @@ namespace Veltetra.ECard.Modules.UserManage.Office
             }
 
             var c = this.View as IOfficeUserManageView;
-            UserControlMode mode = Core.UserControlMode.Manager;
+            UserControlMode mode = UserControlMode.Manager;
             // args[0], when present, has to be a boxed UserControlMode, or the cast throws
             // InvalidCastException. With no args the mode defaults to Manager.
             if (args != null && args.Length > 0)

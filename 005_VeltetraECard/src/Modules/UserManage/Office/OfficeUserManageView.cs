@@ -296,7 +296,7 @@ namespace Veltetra.ECard.Modules.UserManage.Office
 				StartPosition = FormStartPosition.CenterParent,
 				MinimizeBox = false,
 				MaximizeBox = false,
-				Icon = Properties.Resource.AppIcon,
+				Icon = Resource.AppIcon,
 				Text = "新增写字楼员工"
 			};
             OfficeUserEditView view = new OfficeUserEditView(AppContext) { Dock = DockStyle.Fill };
@@ -344,7 +344,7 @@ namespace Veltetra.ECard.Modules.UserManage.Office
 				StartPosition = FormStartPosition.CenterParent,
 				MinimizeBox = false,
 				MaximizeBox = false,
-				Icon = Properties.Resource.AppIcon,
+				Icon = Resource.AppIcon,
 				Text = "新增写字楼员工"
 			};
             OfficeUserEditView view = new OfficeUserEditView(AppContext) { Dock = DockStyle.Fill };
@@ -392,7 +392,7 @@ namespace Veltetra.ECard.Modules.UserManage.Office
 				StartPosition = FormStartPosition.CenterParent,
 				MinimizeBox = false,
 				MaximizeBox = false,
-				Icon = Properties.Resource.AppIcon,
+				Icon = Resource.AppIcon,
 				Text = "编辑写字楼员工"
 			};
             OfficeUserEditView view = new OfficeUserEditView(AppContext) { Dock = DockStyle.Fill };

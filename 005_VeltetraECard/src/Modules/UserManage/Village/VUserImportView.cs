@@ -10,11 +10,7 @@ using Veltetra.ECard.Data;
 using System.Text.RegularExpressions;
 using System.IO;
 using Veltetra.ECard.App;
-using Veltetra.ECard.Data.FileHelpers;
-using Veltetra.ECard.Data.FileHelpers.Excel;
 using DevExpress.XtraGrid.Views.Base;
-using Veltetra.ECard.Helpers.CheckHelper;
-using Veltetra.ECard.Models.Models;
 using Veltetra.ECard.DataEnviroment.Remote;
 namespace Veltetra.ECard.Modules.UserManage.Village
 {

@@ -6,12 +6,11 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Veltetra.ECard.App;
-using Veltetra.ECard.DataEnviroment.Enums;
 using Veltetra.ECard.DataEnviroment.Requests;
 using Veltetra.ECard.Helpers;
 using Veltetra.ECard.Models;
 using Veltetra.ECard.Modules.Utilitiy;
-using Resource = Veltetra.ECard.Modules.Properties.Resources;
+using Resource = Veltetra.ECard.Modules.Resource;
 
 namespace Veltetra.ECard.Modules.UserManage.Village
 {

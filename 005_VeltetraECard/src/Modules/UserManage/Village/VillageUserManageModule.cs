@@ -16,7 +16,6 @@ using NPOI.POIFS.FileSystem;
 
 using Veltetra.ECard.App;
 using Veltetra.ECard.Core;
-using Veltetra.ECard.Core.Extensions;
 using Veltetra.ECard.Helpers;
 
 using Veltetra.ECard.Modules.UserManage.Village;
