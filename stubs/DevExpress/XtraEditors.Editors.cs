@@ -527,7 +527,7 @@ namespace DevExpress.XtraEditors
         public event EventHandler CheckedChanged;
         public bool Checked { get { return box.Checked; } set { box.Checked = value; } }
         public CheckState CheckState { get { return box.CheckState; } set { box.CheckState = value; } }
-        public override string Text { get { return properties == null ? base.Text : Properties.Caption; } set { if (properties == null) base.Text = value; else Properties.Caption = value; } }
+        public override string Text { get { return properties == null ? base.Text : Properties.Caption ?? ""; } set { if (properties == null) base.Text = value; else Properties.Caption = value; } }
 
         public override object EditValue
         {

@@ -38,6 +38,8 @@ namespace Veltetra.ECard.Tests
                 using (var reader = new StreamReader(ctx.Request.InputStream, Encoding.UTF8))
                     body = reader.ReadToEnd();
                 var bytes = Encoding.UTF8.GetBytes(Reply);
+                ctx.Response.ContentLength64 = bytes.Length;
+                ctx.Response.KeepAlive = false;
                 ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
                 ctx.Response.Close();
                 listener.Stop();
@@ -64,6 +66,7 @@ namespace Veltetra.ECard.Tests
             var response = ApiRequestHelper.InnerRequest("GetProvinces", HttpRequestType.Post,
                 new Dictionary<string, object> { { "villageId", "v 1" }, { "BuildingId", "b&2" } });
 
+            Assert.True(served.Wait(10000), response.Message);
             var path = served.Result[0];
             var body = served.Result[1];
             var currTime = HttpUtility.ParseQueryString(body)["CurrTime"];
@@ -86,6 +89,7 @@ namespace Veltetra.ECard.Tests
 
             var response = proxy.DataSyncProxy.SyncUserData("v1", new HouseholdsInfoModel[0], 1);
 
+            Assert.True(served.Wait(10000), response.Message);
             Assert.Equal("/UserCard/BatchSyncHouseHolds", served.Result[0]);
             Assert.True(response.IsSuccess, response.Message);
         }

@@ -1,5 +1,6 @@
 using System;
 using Veltetra.ECard.Core;
+using Veltetra.ECard.Modules;
 using Veltetra.ECard.Modules.DataSync;
 using Veltetra.ECard.Modules.Login.Village;
 using Veltetra.ECard.Modules.MakeCard.IdentityMakeCard;
@@ -31,8 +32,7 @@ namespace Veltetra.ECard.Tests
         [InlineData(typeof(DataSyncModule), ModuleEnum.DataSyncModule)]
         public void RegisteredModuleIsFoundUnderTheNameItsCallerUses(Type moduleType, ModuleEnum lookupName)
         {
-            var ctx = new TestAppContext();
-            ctx.Load();
+            var ctx = new TestAppContext { ModuleManager = new ModuleManager() };
             ctx.ModuleManager.Registry(moduleType, new[] { ctx });
 
             var module = ctx.ModuleManager.GetModule(lookupName);

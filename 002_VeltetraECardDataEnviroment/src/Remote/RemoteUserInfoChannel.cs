@@ -45,7 +45,7 @@ namespace Veltetra.ECard.DataEnviroment.Remote
             if (response != null && response.IsSuccess)
             {
                 total = response.Data.Total;
-                if (response.Data.HasRecords)
+                if ((bool)response.Data.HasRecords)
                 {
                     return response.Data.DataList.ToObject<List<MakeCardVUserInfo>>();
                 }
@@ -160,7 +160,7 @@ namespace Veltetra.ECard.DataEnviroment.Remote
             if (response != null && response.IsSuccess)
             {
                 total = response.Data.Total;
-                if (response.Data.HasRecords)
+                if ((bool)response.Data.HasRecords)
                 {
                     return response.Data.DataList.ToObject<List<MakeCardEUserInfo>>();
                 }

@@ -129,47 +129,49 @@ namespace Veltetra.ECard.App
         #region 初始化
 
         /// <summary>
-        /// 从 appSettings 读取配置，每个键按 SaveConfig 写入的方式读回。
+        /// 从程序配置文件的 appSettings 读取配置，每个键按 SaveConfig 写入的方式读回。
+        /// 直接读文件（与 SaveConfig 相同），不用可能已缓存的 ConfigurationManager.AppSettings。
         /// Config、Network 只创建一次，重新读取时沿用同一对象。
         /// </summary>
         protected virtual void LoadConfig()
         {
-            var s = ConfigurationManager.AppSettings;
+            var settings = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings;
+            Func<string, string> s = key => settings[key] == null ? null : settings[key].Value;
             Config = Config ?? new AppConfig();
             Network = Network ?? new ClientNetworkConfig();
 
-            Config.AppName = s["appName"];
-            Config.InstallVersion = s["installVersion"];
-            Config.CheckAssembly = s["checkAssembly"];
-            Config.UpgradeUrl = s["upgradeUrl"];
-            Config.EnableUpgrade = bool.Parse(s["runUpdateAtStart"]);
-            Config.EnableSuperAdminCard = bool.Parse(s["superAdminCard"]);
-            Config.CheckInterval = int.Parse(s["checkCardInterval"]);
-            Config.WorkMode = (SystemWorkMode)Enum.Parse(typeof(SystemWorkMode), s["workMode"]);
-            Config.CmdVisible = bool.Parse(s["cmdVisible"]);
-            Config.CrossProjectMakeCardEnabled = bool.Parse(s["crossProjectEnabled"]);
-            Config.UVCCardReaderEnabled = bool.Parse(s["uvcEnabled"]);
-            Config.LastDriverType = (CardReaderDriverType)int.Parse(s["lastDriverType"]);
-            Config.CanSetNetwork = bool.Parse(s["canSetNetwork"]);
-            Config.ROCEnabled = bool.Parse(s["rocEnabled"]);
-            Config.IsTiKongMode = bool.Parse(s["isTiKongMode"]);
-            Config.BatchUploadCount = int.Parse(s["batchUploadCount"]);
-            Config.NoCardCountFlag = int.Parse(s["noCardCountFlag"]);
-            Config.NullCardReaderCountFlag = int.Parse(s["nullCardReaderCountFlag"]);
-            Config.SupportVTypes = s["supportVTypes"].Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(int.Parse).ToArray();
+            Config.AppName = s("appName");
+            Config.InstallVersion = s("installVersion");
+            Config.CheckAssembly = s("checkAssembly");
+            Config.UpgradeUrl = s("upgradeUrl");
+            Config.EnableUpgrade = bool.Parse(s("runUpdateAtStart"));
+            Config.EnableSuperAdminCard = bool.Parse(s("superAdminCard"));
+            Config.CheckInterval = int.Parse(s("checkCardInterval"));
+            Config.WorkMode = (SystemWorkMode)Enum.Parse(typeof(SystemWorkMode), s("workMode"));
+            Config.CmdVisible = bool.Parse(s("cmdVisible"));
+            Config.CrossProjectMakeCardEnabled = bool.Parse(s("crossProjectEnabled"));
+            Config.UVCCardReaderEnabled = bool.Parse(s("uvcEnabled"));
+            Config.LastDriverType = (CardReaderDriverType)int.Parse(s("lastDriverType"));
+            Config.CanSetNetwork = bool.Parse(s("canSetNetwork"));
+            Config.ROCEnabled = bool.Parse(s("rocEnabled"));
+            Config.IsTiKongMode = bool.Parse(s("isTiKongMode"));
+            Config.BatchUploadCount = int.Parse(s("batchUploadCount"));
+            Config.NoCardCountFlag = int.Parse(s("noCardCountFlag"));
+            Config.NullCardReaderCountFlag = int.Parse(s("nullCardReaderCountFlag"));
+            Config.SupportVTypes = s("supportVTypes").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(int.Parse).ToArray();
 
             var local = Config.LocalServieConfig;
-            local.Enabled = bool.Parse(s["localApiEnabled"]);
-            local.LocalDbPort = int.Parse(s["localDbPort"]);
-            local.LocalServicePort = int.Parse(s["localServicePort"]);
-            local.LocalApiPort = int.Parse(s["localApiPort"]);
-            local.HasLocalData = bool.Parse(s["hasOfflineData"]);
+            local.Enabled = bool.Parse(s("localApiEnabled"));
+            local.LocalDbPort = int.Parse(s("localDbPort"));
+            local.LocalServicePort = int.Parse(s("localServicePort"));
+            local.LocalApiPort = int.Parse(s("localApiPort"));
+            local.HasLocalData = bool.Parse(s("hasOfflineData"));
             local.LocalServiceUri = MachineInfoUtil.GetIPAddress();
 
-            Network.NetworkType = (NetworkType)Enum.Parse(typeof(NetworkType), s["clientNetworkType"]);
-            Network.CloudApiUri = s["cloudApiRootUri"];
-            Network.ClientApiUri = s["clientUri"] ?? "";
-            Network.ClientApiPort = int.Parse(s["clientPort"]);
+            Network.NetworkType = (NetworkType)Enum.Parse(typeof(NetworkType), s("clientNetworkType"));
+            Network.CloudApiUri = s("cloudApiRootUri");
+            Network.ClientApiUri = s("clientUri") ?? "";
+            Network.ClientApiPort = int.Parse(s("clientPort"));
         }
 
         protected virtual void InitCache()

@@ -50,8 +50,16 @@ namespace Veltetra.ECard.App
             process = Process.Start(new ProcessStartInfo(onMono ? "mono" : program, onMono ? "\"" + program + "\" " + arguments : arguments)
             {
                 UseShellExecute = false,
-                CreateNoWindow = !config.CmdVisible
+                CreateNoWindow = !config.CmdVisible,
+                RedirectStandardOutput = !config.CmdVisible,
+                RedirectStandardError = !config.CmdVisible
             });
+            if (!config.CmdVisible)
+            {
+                // 不显示命令行窗口时，服务输出读入后丢弃
+                process.BeginOutputReadLine();
+                process.BeginErrorReadLine();
+            }
             for (int i = 0; i < 60 && !process.HasExited && !Answers(); i++)
             {
                 Thread.Sleep(500);
