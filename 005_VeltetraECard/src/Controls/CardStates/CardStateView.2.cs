@@ -23,7 +23,7 @@ namespace Veltetra.ECard.Controls.CardStates
                 pager.DrawControl(0);
                 return;
             }
-            if (rsponse.Data.HasRecords)
+            if ((bool)rsponse.Data.HasRecords)
             {
                 // DataList is bound as is. The grid's columns must match whatever the service puts
                 // in it.

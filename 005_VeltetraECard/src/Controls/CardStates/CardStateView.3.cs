@@ -39,7 +39,7 @@ namespace Veltetra.ECard.Controls.CardStates {
                 };
             var response = Veltetra.ECard.DataEnviroment.Remote.ApiRequestHelper.InnerRequest("LossCardUserList", HttpRequestType.GET, data);
             // A failed call or a result with no records takes the else branch.
-            if (response != null && response.IsSuccess&&response.Data.HasRecords) {
+            if (response != null && response.IsSuccess&&(bool)response.Data.HasRecords) {
 
                 pagerLoss.DrawControl((int)response.Data.Total);
                 var list = new List<LossCardModel>();
