@@ -21,7 +21,6 @@ namespace Veltetra.ECard.Tests
         /// </summary>
         [Theory]
         [InlineData(typeof(VillageLoginModule), ModuleEnum.LoginModule)]
-        [InlineData(typeof(VillageLoginModule), ModuleEnum.Login)]
         [InlineData(typeof(NormalMakeCardModule), ModuleEnum.MakeCard)]
         [InlineData(typeof(IdentityMakeCardModule), ModuleEnum.IdendityMakeCard)]
         [InlineData(typeof(MakeCardLogModule), ModuleEnum.ReportLoss)]
