@@ -83,12 +83,13 @@ namespace Veltetra.CloudApi
             if (r.Str("Name") == null) throw new ApiException("姓名不能为空！");
             CheckHouse(r.Str("villageId"), r.Str("BuildingId"), r.Str("FloorId"), r.Str("HouseId"));
             var n = Store.Exec("UPDATE P_HouseholdsInfo SET Name = @Name, IdentityCard = @IdentityCard, Building_Id = @BuildingId, Floor_Id = @FloorId, " +
-                               "House_Id = @HouseId, Sex = @Sex, Type = @Type, Update_UserId = @UserId, Update_Time = NOW()" + Store.UpdateFlags +
+                               "House_Id = @HouseId, Sex = @Sex, Type = @Type, ContactPhoneNum = @Phone, Update_UserId = @UserId, Update_Time = NOW()" + Store.UpdateFlags +
                                " WHERE Id = @Id AND Village_Id = @VillageId AND DataFlag <> 3",
                 new
                 {
                     Id = r.Str("Id"), VillageId = r.Str("villageId"), Name = r.Str("Name"), IdentityCard = r.Str("IdentityCard"), BuildingId = r.Str("BuildingId"),
-                    FloorId = r.Str("FloorId"), HouseId = r.Str("HouseId"), Sex = r.Int("Sex"), Type = r.Int("Type"), UserId = r.Str("UpdateUserId")
+                    FloorId = r.Str("FloorId"), HouseId = r.Str("HouseId"), Sex = r.Int("Sex"), Type = r.Int("Type"), Phone = r.Str("ContactPhoneNum"),
+                    UserId = r.Str("UpdateUserId")
                 });
             if (n == 0) throw new ApiException("住户不存在！");
             return null;
@@ -195,7 +196,7 @@ namespace Veltetra.CloudApi
         {
             if (cells[3] == "") throw new ApiException("未填【姓名】！");
             var house = Store.One("SELECT h.Id, h.Floor_Id, h.Building_Id FROM P_HouseInfo h JOIN P_FloorInfo f ON f.Id = h.Floor_Id " +
-                                  "JOIN P_BuildingInfo b ON b.Id = h.Building_Id WHERE h.Village_Id = @v AND b.Name = @b AND f.Name = @f AND h.Name = @h",
+                                  "JOIN P_BuildingInfo b ON b.Id = h.Building_Id WHERE h.Village_Id = @v AND b.Name = @b AND (f.Name = @f OR CAST(f.Code AS CHAR) = @f) AND h.Name = @h",
                 new { v = villageId, b = cells[0], f = cells[1], h = cells[2] });
             if (house == null) throw new ApiException(string.Format("找不到房屋【{0} {1} {2}】！", cells[0], cells[1], cells[2]));
             int type;

@@ -6,6 +6,7 @@ namespace Veltetra.ECard.Tests
     /// <summary>
     /// Runs against the program's own App.config (the test project uses it as its config file).
     /// </summary>
+    [Collection("AppConfig")]
     public class AppConfigTests
     {
         [Fact]

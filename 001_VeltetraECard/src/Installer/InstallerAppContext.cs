@@ -1,5 +1,8 @@
 using System.Windows.Forms;
 using Veltetra.ECard.App;
+using Veltetra.ECard.Core;
+using Veltetra.ECard.Modules.Main;
+using Veltetra.ECard.Modules.Utilitiy;
 using Veltetra.ECard.Modules.Login.Village;
 using Veltetra.ECard.Modules.UserManage.Village;
 using Veltetra.ECard.Modules.SystemManage;
@@ -23,9 +26,14 @@ namespace Veltetra.ECard.Installer
         {
             base.Run();
             
+            //登陆（开放平台用户还要选定项目）
+            (ModuleManager.GetModule(ModuleEnum.Login) as IVillageLoginModule).ShowLogin();
             //登陆成功
             if (CurUser != null)
             {
+                //小区缓存（制卡界面用）
+                VillagePropertyDataHelper.Init(this);
+                VillagePropertyDataHelper.LoadData();
                 //主窗体
                 Application.Run(WorkForm);
             }
@@ -35,6 +43,8 @@ namespace Veltetra.ECard.Installer
         /// </summary>
         protected override void InitMainModule()
         {
+            //主窗体（IMainForm）在登陆成功后由Run显示
+            MainModule = new InstallMainModule(this);
         }
 
         /// <summary>

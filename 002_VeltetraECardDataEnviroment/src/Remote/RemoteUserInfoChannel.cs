@@ -124,6 +124,7 @@ namespace Veltetra.ECard.DataEnviroment.Remote
                 {"BuildingId",user.BuildingId},
                 {"FloorId",user.FloorId},
                 {"HouseId",user.HouseId},
+                {"ContactPhoneNum",user.ContactPhoneNum},
                 {"Sex",user.Sex},
                 {"Type",user.Type}
             };

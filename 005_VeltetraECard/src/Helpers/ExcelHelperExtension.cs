@@ -163,6 +163,7 @@ namespace Veltetra.ECard.Helpers {
             List<T> results = new List<T>();
             PropertyInfo[] props = typeof(T).GetProperties();
             List<PropertyInfo> uprops = new List<PropertyInfo>();
+            List<int> ucols = new List<int>();
             foreach (PropertyInfo prop in props) {
                 ExcelAttribute eattr = System.Attribute.GetCustomAttribute(prop, typeof(ExcelAttribute)) as ExcelAttribute;
                 if (eattr != null) {
@@ -179,6 +180,7 @@ namespace Veltetra.ECard.Helpers {
                         return results;
                     }
                     uprops.Add(prop);
+                    ucols.Add(eattr.ColumnIndex);
                 }
             }
             foreach (DataRow row in dt.Rows) {
@@ -186,11 +188,10 @@ namespace Veltetra.ECard.Helpers {
                 // DBNull counts as empty. Empty rows produce no object.
                 if (!IsEmptyRow(row)) {
                     T eobj = new T();
-                    // Row values are read by the property's position among the marked properties.
-                    // The ColumnIndex values are therefore expected to run 0, 1, 2… in property
-                    // order.
-                    for (int i = 0; i < uprops.Count; i++) {
-                        PropertyInfo p = uprops[i];
+                    // Each property reads the column its ColumnIndex names (the one whose title was checked above).
+                    for (int k = 0; k < uprops.Count; k++) {
+                        PropertyInfo p = uprops[k];
+                        int i = ucols[k];
                         if (p != null) {
                             // A DBNull cell leaves the property at its default value.
                             if (row[i] != DBNull.Value) {

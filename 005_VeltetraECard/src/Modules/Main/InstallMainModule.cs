@@ -1,3 +1,4 @@
+using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using Veltetra.ECard.App;
 using Veltetra.ECard.Core.Main;
@@ -14,6 +15,7 @@ namespace Veltetra.ECard.Modules.Main
             : base(appContext)
         {
             this.View = (IMainModuleView)new IMainForm(appContext);
+            this.AppContext.WorkForm = this.View as RibbonForm;
         }
 
         public void Init(params object[] args)

@@ -5,7 +5,7 @@ using Veltetra.ECard.Core;
 
 namespace Veltetra.ECard.Modules.Main
 {
-    public class SmartCityMainForm : DevExpress.XtraBars.Ribbon.RibbonForm, IVMainModuleView, Veltetra.ECard.Core.Main.IMainModuleView
+    public class SmartCityMainForm : DevExpress.XtraBars.Ribbon.RibbonForm, IVMainModuleView, ISmartCityMainModuleView, Veltetra.ECard.Core.Main.IMainModuleView
     {
         private System.ComponentModel.IContainer components = null;
         private DevExpress.XtraBars.Ribbon.RibbonControl ribonNav;
@@ -678,7 +678,7 @@ namespace Veltetra.ECard.Modules.Main
                             continue;
                         }
 
-                        var mainModule = (AppContext.MainModule as VMainModule);
+                        var mainModule = (AppContext.MainModule as SmartCityMainModule);
                         var defaultOpenProject = mainModule.SwitchOpenVillage();
                         if (defaultOpenProject == null)
                         {

@@ -12,7 +12,7 @@ namespace Veltetra.ECard.Modules.Main
     /// Main window module for a site: binds menu and status keys to the form's controls, and loads
     /// cached data and display texts for the current village.
     /// </summary>
-    public class SmartCityMainModule : BaseMainModule
+    public class SmartCityMainModule : BaseMainModule, IOpenVillageMainModule
     {
         public SmartCityMainModule(BaseAppContext appContext)
             : base(appContext)

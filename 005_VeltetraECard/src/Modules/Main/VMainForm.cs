@@ -29,6 +29,8 @@ namespace Veltetra.ECard.Modules.Main
     {
         private RibbonBatchMakeCardView batchView;
 
+        private bool messageLoopStarted;
+
         public BaseAppContext AppContext { get; set; }
 
         public VMainForm(BaseAppContext appContext)
@@ -559,7 +561,14 @@ namespace Veltetra.ECard.Modules.Main
                     ribonNav.SelectedPage = this.normalMakeCard;
                 }
 
-                Application.Run(this);
+                // After a re-login the loop already runs: .NET throws here (caught below), Mono would nest a second loop
+                if (messageLoopStarted)
+                    this.Visible = true;
+                else
+                {
+                    messageLoopStarted = true;
+                    Application.Run(this);
+                }
             }
             catch (Exception ex)
             {

@@ -12,7 +12,7 @@ namespace Veltetra.ECard.Modules.Main
     /// <summary>
     /// 主模块
     /// </summary>
-    public class VMainModule : BaseMainModule
+    public class VMainModule : BaseMainModule, IOpenVillageMainModule
     {
         #region 构造函数
 

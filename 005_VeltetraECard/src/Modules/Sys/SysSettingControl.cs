@@ -161,6 +161,7 @@ namespace Veltetra.ECard.Modules.Sys
             }
             SetOfflineVisible(true);
             var cfg = AppContext.Config.LocalServieConfig.Enabled;
+            hasLocalData = AppContext.Config.LocalServieConfig.HasLocalData;
             switcherOffline.Set(cfg, "开启", "关闭");
 
             if (AppContext.Config.LocalServieConfig.Enabled)
@@ -216,7 +217,7 @@ namespace Veltetra.ECard.Modules.Sys
                     {
                         downSqlZipFile = AppContext.DataProxy.DataSyncProxy.GetOfflineData(AppContext.VillageInfo.VillageId);
                         // A null file path from the download counts as failure. hasLocalData
-                        // starts false and is set only here.
+                        // starts from the saved config (SetOffline).
                         hasLocalData = downSqlZipFile != null;
                         localSvcSuccess = localSvcSuccess && hasLocalData;
                     }
@@ -312,6 +313,7 @@ namespace Veltetra.ECard.Modules.Sys
                 {
                     ReBind(switcherOffline, OnOfflineServerConfigChanged, false);
                     this.lblOfflineInfo.Text = "未启用离线主机";
+                    hasLocalData = false;
 
                     // The online network config is saved before CloseLocalService, which drops the
                     // local tables and then logs out.

@@ -18,6 +18,11 @@ namespace Veltetra.ECard.Modules.SystemManage
         /// </summary>
         bool _Initialiezed;
 
+        /// <summary>
+        /// 系统设置所在的容器（PresentView传入），系统设置按钮在此重新显示
+        /// </summary>
+        PanelControl _viewContainer;
+
         #region IModule 成员
         /// <summary>
         /// 应用程序上下文
@@ -76,6 +81,7 @@ namespace Veltetra.ECard.Modules.SystemManage
         /// <param name="args"></param>
         public void PresentView(PanelControl viewContainer, params object[] args) {
             // Clearing first leaves the new settings control as the container's only child.
+            _viewContainer = viewContainer;
             viewContainer.Controls.Clear();
             this.View = new SysSettingControl(AppContext);
             try {
@@ -115,8 +121,8 @@ namespace Veltetra.ECard.Modules.SystemManage
         /// 切换楼盘,如果切换成功返回true
         /// </summary>
         public bool SwitchVillages() {
-            // The as-cast gives null unless MainModule is a Main.VMainModule.
-            var curModule = AppContext.MainModule as Main.VMainModule;
+            // VMainModule or SmartCityMainModule
+            var curModule = AppContext.MainModule as Main.IOpenVillageMainModule;
             VillagePropertyData village = curModule.SwitchOpenVillage();
             // Null means no estate was switched to; VillageInfo keeps its old value and false is
             // returned.
@@ -137,8 +143,7 @@ namespace Veltetra.ECard.Modules.SystemManage
         /// 系统设置
         /// </summary>
         public void SysSettings() {
-            // Only View is replaced; nothing is added to a container, unlike PresentView.
-            View = new Sys.SysSettingControl(AppContext);
+            PresentView(_viewContainer);
         }
 
         /// <summary>

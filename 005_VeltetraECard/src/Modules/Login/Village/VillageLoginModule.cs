@@ -143,6 +143,7 @@ namespace Veltetra.ECard.Modules.Login.Village
                         int num = (int)XtraMessageBox.Show(msg, "错误");
                         return false;
                     }
+                    this.AppContext.VillageInfo = openVillageInfo;
                     return true;
                 }
                 // If the picker is cancelled or fails, success still depends on whether a
@@ -175,6 +176,7 @@ namespace Veltetra.ECard.Modules.Login.Village
                         int num = (int)XtraMessageBox.Show(msg, "错误");
                         return this.ShowOpenVillages();
                     }
+                    this.AppContext.VillageInfo = openVillageInfo;
                     return true;
                 }
                 return false;

@@ -691,19 +691,19 @@ namespace Veltetra.ECard.Modules.MakeCard.BatchMakeCard
                     return;
                 }
 
-                // A blank card is initialized here, and cardInfo is left unchanged.
-                if (cmdParse.SerialCommandResultType == SerialCommandResultType.EmptyCard)
+                // A brand-new card is initialized here, and cardInfo is left unchanged.
+                if (cmdParse.SerialCommandResultType == SerialCommandResultType.NewCard)
                 {
                     PopupWindowsHelper.LoadingDialogAction(this.batchForm, () => { SensorController.Controller.ClearNotUsedCard(); }, "正在初始化新卡...", "", true);
                 }
                 else if (
                     cmdParse.SerialCommandResultType == SerialCommandResultType.ValidCard ||
                     cmdParse.SerialCommandResultType == SerialCommandResultType.NotValidCard ||
-                    cmdParse.SerialCommandResultType == SerialCommandResultType.CrcFail)
+                    cmdParse.SerialCommandResultType == SerialCommandResultType.EmptyCard)
                 {
-                    // Of these three results, only CrcFail goes on to validation. Valid and
+                    // Of these three results, only a blank card goes on to validation. Valid and
                     // not-valid cards are both rejected as non-empty.
-                    if (cmdParse.SerialCommandResultType != SerialCommandResultType.CrcFail)
+                    if (cmdParse.SerialCommandResultType != SerialCommandResultType.EmptyCard)
                     {
                         PopupWindowsHelper.ShowMessageDialog(this.batchForm, "批量制卡不支持非空卡，请换卡！", MessageTitle.Error);
                         return;

@@ -295,7 +295,7 @@ namespace Veltetra.ECard.Modules.UserManage.Company
 
 
             //验证部门名称
-            if (string.IsNullOrEmpty(userinfo.ContactPhoneNum) || userinfo.ContactPhoneNum.Length <= 0)
+            if (string.IsNullOrEmpty(userinfo.DepartmentName) || userinfo.DepartmentName.Length <= 0)
             {
                 colIndex = 4;
                 return "未填【部门名称】！";

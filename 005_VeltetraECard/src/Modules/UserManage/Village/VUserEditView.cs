@@ -40,7 +40,7 @@ namespace Veltetra.ECard.Modules.UserManage.Village
         }
 
         /// <summary>
-        /// 编辑已有用户；联系电话不随修改提交，所以不可编辑
+        /// 编辑已有用户
         /// </summary>
         public void Init(MakeCardVUserInfo editUser)
         {
@@ -51,7 +51,6 @@ namespace Veltetra.ECard.Modules.UserManage.Village
             rgSex.SelectedIndex = user.Sex == 1 ? 1 : 0;
             rgType.SelectedIndex = user.Type == 1 ? 1 : 0;
             txtPhone.Text = user.ContactPhoneNum;
-            txtPhone.Enabled = string.IsNullOrWhiteSpace(user.Id);
             txtIdentityNo.Text = user.IdentityCard;
             // 依次触发楼层、房号的加载
             cbBuilding.EditValue = user.BuildingId;

@@ -1,0 +1,232 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Veltetra.ECard.App;
+using Veltetra.ECard.ComPorts;
+using Veltetra.ECard.DataEnviroment.DataChannels;
+using Veltetra.ECard.DataEnviroment.Requests;
+using Veltetra.ECard.Helpers;
+using Veltetra.ECard.Models;
+using Veltetra.ECard.Modules.Login.Village;
+using Veltetra.ECard.Modules.Utilitiy;
+using Veltetra.ECard.Sensors;
+using Xunit;
+
+namespace Veltetra.ECard.Tests
+{
+    /// <summary>
+    /// A village context logged in as admin of 100001 on the cloud stand-in, with the stand-in card
+    /// reader found (started by `eval "$(stubs/CardReader/start.sh)"` before the tests).
+    /// </summary>
+    public class CardReaderFixture
+    {
+        public BaseAppContext Ctx = new TestAppContext();
+
+        public CardReaderFixture()
+        {
+            Ctx.Init();
+            Login(Ctx, 100001);
+            VillagePropertyDataHelper.Init(Ctx);
+            VillagePropertyDataHelper.LoadData();
+            var found = new ManualResetEvent(false);
+            SensorController.Controller.CardSensorActionChanged += (s, e) =>
+            {
+                if (e.Action == SensorAction.FindCard && e.State == ActionState.End) found.Set();
+            };
+            SensorController.Controller.FindCardReader(Ctx, null);
+            found.WaitOne(180000);
+        }
+
+        public static void Login(BaseAppContext ctx, int villageCode)
+        {
+            Assert.True(new LoginViewModel(ctx).TryLogin(null, villageCode, "admin", "123456", false).IsSuccess);
+            CardOperationHelper.Init(ctx);
+        }
+    }
+
+    public class MakeCardJobTests : IClassFixture<CardReaderFixture>
+    {
+        readonly BaseAppContext ctx;
+        static SensorController SC { get { return SensorController.Controller; } }
+        ICardOperationChannel COP { get { return ctx.DataProxy.CardOperationProxy; } }
+
+        public MakeCardJobTests(CardReaderFixture f)
+        {
+            ctx = f.Ctx;
+            CardOperationHelper.Init(ctx);
+        }
+
+        static void Card(string args)
+        {
+            var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!File.Exists(Path.Combine(dir.FullName, "stubs/CardReader/card.sh"))) dir = dir.Parent;
+            var p = Process.Start(new ProcessStartInfo("bash", Path.Combine(dir.FullName, "stubs/CardReader/card.sh") + " " + args) { UseShellExecute = false });
+            p.WaitForExit();
+        }
+
+        static string NewUid() { return Guid.NewGuid().ToString("N").Substring(0, 16).ToUpper(); }
+        static string NewPhone() { return "139" + (DateTime.Now.Ticks % 100000000).ToString("D8"); }
+
+        /// <summary>Lays a card on the reader and reads it, as the make-card view does on a poll.</summary>
+        CardInfo PutAndRead(string uid, string how = "")
+        {
+            Card("put " + uid + " " + how);
+            SC.ReadCardData();
+            return SC.CurCardInfo;
+        }
+
+        MakeCardPropertyData[] Locks(params string[] ids)
+        {
+            return VillagePropertyDataHelper.GetCacheData().CacheLockPropertyData.Where(l => ids.Contains(l.LockId)).ToArray();
+        }
+
+        /// <summary>Writes the card and commits it to the server, as NormalMakeCardView.MakeCard does.</summary>
+        CardAuthModel Make(CardInfo card, BindType type, object user, DateTime end, params MakeCardPropertyData[] locks)
+        {
+            var view = new CardAuthViewData
+            {
+                CardInfo = card, BindType = type, AuthLocks = locks, AuthStart = DateTime.Now, AuthEnd = end,
+                UserInfo = user as MakeCardUserInfo, TmpUserInfo = user as MakeCardTempUserInfo
+            };
+            var data = ctx.ConvertBridge.CreateCardContent(view).Wrap(true, CardReadWriteHelper.HexStringToByteArray(card.CardId));
+            SC.WriteCardData(data);
+            Assert.True(card.IsEmptyCard ? COP.CommitCreateCardAuth(view) : COP.CommitUpdateCardAuth(view));
+            SC.ReadCardData();
+            Assert.False(SC.CurCardInfo.IsEmptyCard);
+            return COP.FindCardAuth(card.CardId);
+        }
+
+        MakeCardTempUserInfo Holder(string phone)
+        {
+            return new MakeCardTempUserInfo { TUserName = "Tmp", TPhoneNo = phone, TIdentityNo = "", TBeginDate = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") };
+        }
+
+        [Fact]
+        public void SearchFindsTheReaderAndItsVersion()
+        {
+            Assert.NotNull(SC.CardReader);
+            var version = SC.CardReader.ReadCardReaderVersionSilence(true, 5000).CardContent;
+            Assert.StartsWith("V1.", System.Text.Encoding.ASCII.GetString(version, 3, 6));
+        }
+
+        [Fact]
+        public void MonitoringSeesACardPutOnTheReader()
+        {
+            var uid = NewUid();
+            var seen = new ManualResetEvent(false);
+            EventHandler<SensorMonitorEventArgs<ICardReader, SerialCommandParseResult>> h = (s, e) =>
+            {
+                if (e.MonitorResult.CardId != null && CardReadWriteHelper.ByteArrayToString(e.MonitorResult.CardId).Replace(" ", "") == uid) seen.Set();
+            };
+            SC.CardSensorMonitorChanged += h;
+            Card("put " + uid);
+            Assert.True(seen.WaitOne(20000));
+            SC.CardSensorMonitorChanged -= h;
+        }
+
+        [Fact]
+        public void ANewCardIsInitialisedThenReadBlank()
+        {
+            var uid = NewUid();
+            Assert.Null(PutAndRead(uid, "new"));
+            SC.ClearNotUsedCard();
+            SC.ReadCardData();
+            Assert.Equal(uid, SC.CurCardInfo.CardId);
+            Assert.True(SC.CurCardInfo.IsEmptyCard);
+            Assert.True(CardOperationHelper.Validate(null, ReadResult(), SC.CurCardInfo).IsValid);
+        }
+
+        SerialCommandParseResult ReadResult() { return SC.CardReader.ReadCardByteData(true, 5000); }
+
+        [Fact]
+        public void ResidentCardForAHouseholdWithItsLocksThenLocksChangedThenCleared()
+        {
+            int total;
+            var user = ctx.DataProxy.UserInfoProxy.FindPageUsers(new FindPageUserRequest { VillageId = ctx.VillageInfo.VillageId, MobilNumLike = "13800000002", PageIndex = 1, PageSize = 10 }, out total).First();
+            var card = PutAndRead(NewUid());
+            var auth = Make(card, BindType.House, user, DateTime.Now.AddYears(100), Locks("l-v1-gate"));
+            Assert.Equal(BindType.House, (BindType)auth.BindingType);
+            Assert.Contains("l-v1-gate", auth.AuthLockIds);
+
+            // change the locks of the issued card
+            SC.ReadCardData();
+            auth = Make(SC.CurCardInfo, BindType.House, user, DateTime.Now.AddYears(100), Locks("l-v1-gate", "l-v1-2-u1"));
+            Assert.Contains("l-v1-2-u1", auth.AuthLockIds);
+
+            // clear: erased on the card, cancelled on the server
+            SC.ClearCardData();
+            Assert.True(COP.CommitClearCardAuth(SC.CurCardInfo, auth));
+            SC.ReadCardData();
+            Assert.True(SC.CurCardInfo.IsEmptyCard);
+            Assert.NotEqual(0, COP.FindCardAuth(card.CardId).AuthState);
+        }
+
+        [Fact]
+        public void AdminCardAndTempCardWithItsValidity()
+        {
+            var admin = Make(PutAndRead(NewUid()), BindType.Admin, Holder(NewPhone()), DateTime.Now.AddYears(100), Locks("l-v1-gate"));
+            Assert.Equal(BindType.Admin, (BindType)admin.BindingType);
+            var end = DateTime.Now.AddDays(7);
+            var temp = Make(PutAndRead(NewUid()), BindType.Temp, Holder(NewPhone()), end, Locks("l-v1-gate"));
+            Assert.Equal(BindType.Temp, (BindType)temp.BindingType);
+            Assert.Equal(end.Date, DateTime.Parse(temp.AuthEnd).Date);
+        }
+
+        [Fact]
+        public void ALostCardIsRefusedUntilTheLossIsCancelled()
+        {
+            var card = PutAndRead(NewUid());
+            var auth = Make(card, BindType.Temp, Holder(NewPhone()), DateTime.Now.AddDays(1), Locks("l-v1-gate"));
+            Assert.True(ApiRequestHelperLoss("ReportLoss", auth));
+            SC.ReadCardData();
+            var result = CardOperationHelper.Validate(null, ReadResult(), SC.CurCardInfo);
+            Assert.Equal(ValidateErrorCode.IsLossed, result.ErrorCode);
+            CardOperationHelper.ProcessInvalidChoose(null, SC.CurCardInfo, result, System.Windows.Forms.DialogResult.Yes);
+            Assert.True(CardOperationHelper.Validate(null, ReadResult(), SC.CurCardInfo).IsValid);
+        }
+
+        bool ApiRequestHelperLoss(string route, CardAuthModel auth)
+        {
+            var r = Veltetra.ECard.DataEnviroment.Remote.ApiRequestHelper.InnerRequest(route, Veltetra.ECard.DataEnviroment.Remote.HttpRequestType.Post,
+                new System.Collections.Generic.Dictionary<string, object> { { "CardId", auth.CardId }, { "UserCode", auth.UserCode }, { "CardOwner", "" }, { "OperUserId", ctx.CurUser.UserId } });
+            return r != null && r.IsSuccess;
+        }
+
+        [Fact]
+        public void ACardOfAnotherVillageIsRefusedAndCanBeCleared()
+        {
+            var card = PutAndRead(NewUid());
+            Make(card, BindType.Temp, Holder(NewPhone()), DateTime.Now.AddDays(1), Locks("l-v1-gate"));
+            var office = new TestAppContext();
+            office.Init();
+            CardReaderFixture.Login(office, 100002);
+            try
+            {
+                SC.ReadCardData();
+                var result = CardOperationHelper.Validate(null, ReadResult(), SC.CurCardInfo);
+                Assert.Equal(ValidateErrorCode.NotCurrentVillageCard, result.ErrorCode);
+                CardOperationHelper.ProcessInvalidChoose(null, SC.CurCardInfo, result, System.Windows.Forms.DialogResult.Yes);
+                SC.ReadCardData();
+                Assert.True(SC.CurCardInfo.IsEmptyCard);
+            }
+            finally
+            {
+                CardReaderFixture.Login(ctx, 100001);
+            }
+        }
+
+        [Fact]
+        public void FiveCardsOnOnePhoneStopTheSixth()
+        {
+            var phone = NewPhone();
+            for (int i = 0; i < 5; i++)
+            {
+                Assert.True(CardOperationHelper.ValidateCardCount(BindType.Temp, phone));
+                Make(PutAndRead(NewUid()), BindType.Temp, Holder(phone), DateTime.Now.AddDays(1), Locks("l-v1-gate"));
+            }
+            Assert.False(CardOperationHelper.ValidateCardCount(BindType.Temp, phone));
+        }
+    }
+}
