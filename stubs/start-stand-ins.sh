@@ -1,11 +1,16 @@
 #!/usr/bin/env bash
 # Starts the stand-ins the program and the tests talk to, when they are not already answering:
 #  - MariaDB for the cloud API stand-in (127.0.0.1:3306, root/root, data under $ECARD_DB_DIR);
-#  - the cloud API stand-in (stubs/CloudApi, 127.0.0.1:5080), built beforehand by `dotnet build`.
+#  - the cloud API stand-in (stubs/CloudApi, 127.0.0.1:5080), built beforehand by `dotnet build`;
+# and builds the wininet stand-in (stubs/WinInet/bin/libwinInet.so) that the settings page loads.
 set -euo pipefail
 cd "$(dirname "$0")/.."
 DB=${ECARD_DB_DIR:-/tmp/ecard-cloud-db}
 API=stubs/CloudApi/bin/Debug/net48/CloudApi.exe
+
+if [ ! -e stubs/WinInet/bin/libwinInet.so ] || [ stubs/WinInet/wininet.c -nt stubs/WinInet/bin/libwinInet.so ]; then
+  mkdir -p stubs/WinInet/bin && gcc -shared -fPIC -o stubs/WinInet/bin/libwinInet.so stubs/WinInet/wininet.c
+fi
 
 if ! mysqladmin -h127.0.0.1 -P3306 -uroot -proot ping >/dev/null 2>&1; then
   [ -d "$DB/mysql" ] || mariadb-install-db --user=root --datadir="$DB" --auth-root-authentication-method=normal --skip-test-db >/dev/null

@@ -8,7 +8,8 @@ INSERT INTO P_Region (Id, ParentId, Name) VALUES
 INSERT INTO P_VillageInfo (Id, Name, Type, ProvinceId, CityId, AreaId, VillageCode, NFCVillageCode, Address, PropertyName, PropertyPhonNum, CardsSendMsg, AdminCardCrossProject) VALUES
  ('v-village-001', '阳光花园', 0, 44, 4403, 440305, '100001', 101, '南山区阳光路1号', '阳光物业', '0755-1000001', 0, 0),
  ('v-office-001', '科技大厦', 2, 44, 4403, 440305, '100002', 102, '南山区科技路8号', '大厦物业', '0755-1000002', 1, 0),
- ('v-company-001', '星辰科技有限公司', 4, 11, 1101, 110108, '100003', 103, '海淀区星辰路3号', '星辰行政部', '010-1000003', 0, 1);
+ ('v-company-001', '星辰科技有限公司', 4, 11, 1101, 110108, '100003', 103, '海淀区星辰路3号', '星辰行政部', '010-1000003', 0, 1),
+ ('v-village-002', '翠湖花园', 0, 44, 4403, 440305, '100004', 104, '南山区翠湖路2号', '翠湖物业', '0755-1000004', 0, 0);
 
 INSERT INTO P_BuildingInfo (Id, Village_Id, Name, Code, Sort) VALUES
  ('b-v1-1', 'v-village-001', '1栋', 1, 1), ('b-v1-2', 'v-village-001', '2栋', 2, 2),
@@ -37,7 +38,8 @@ INSERT INTO P_LockInfo (Id, Village_Id, LockCode, LockFlag, LockFlagName, LockTy
  ('l-o1-gate', 'v-office-001', 'O1-GATE', 0, '大厦大门', 0, 'b-o1-1', NULL, NULL, NULL, 0, NULL),
  ('l-o1-101', 'v-office-001', 'O1-101', 2, '房间门', 2, 'b-o1-1', 'f-o1-1-1', 'h-o1-101', NULL, 0, NULL),
  ('l-c1-w1', 'v-company-001', 'C1-W1', 3, '工作区门', 3, NULL, NULL, NULL, NULL, 0, 'w-c1-1'),
- ('l-c1-w2', 'v-company-001', 'C1-W2', 3, '工作区门', 3, NULL, NULL, NULL, NULL, 0, 'w-c1-2');
+ ('l-c1-w2', 'v-company-001', 'C1-W2', 3, '工作区门', 3, NULL, NULL, NULL, NULL, 0, 'w-c1-2'),
+ ('l-v2-gate', 'v-village-002', 'V2-GATE', 0, '小区大门', 0, NULL, NULL, NULL, NULL, 0, NULL);
 
 INSERT INTO S_Account (Id, LoginName, Password, AccountType, Village_Id, IsSuper, NfcSuperCode, ParentOUserId, IsPerfect, VerifyStatus) VALUES
  ('u-v1-admin', 'admin', '123456', 0, 'v-village-001', 1, 9001, NULL, 1, 1),
@@ -48,7 +50,8 @@ INSERT INTO S_Account (Id, LoginName, Password, AccountType, Village_Id, IsSuper
  ('u-company', 'company', '123456', 2, 'v-company-001', 1, 0, NULL, 1, 1);
 
 INSERT INTO S_AccountProject (Id, Account_Id, Village_Id) VALUES
- ('p-open-1', 'u-open', 'v-village-001'), ('p-open-2', 'u-open', 'v-office-001'), ('p-open-3', 'u-open', 'v-company-001');
+ ('p-open-1', 'u-open', 'v-village-001'), ('p-open-2', 'u-open', 'v-office-001'), ('p-open-3', 'u-open', 'v-company-001'),
+ ('p-open-4', 'u-open', 'v-village-002');
 
 INSERT INTO P_HouseholdsInfo (Id, UserCode, Village_Id, Building_Id, Floor_Id, House_Id, Name, Sex, Type, ContactPhoneNum, IdentityCard, VillageType, Insert_Time, Update_Time, CheckInTime) VALUES
  ('r-v1-1', 1, 'v-village-001', 'b-v1-1', 'f-v1-1-1', 'h-v1-101', '张三', 0, 0, '13800000001', '440305199001010011', 0, NOW(), NOW(), NOW()),

@@ -90,12 +90,14 @@ namespace Veltetra.ECard.Tests
                 CardInfo = card, BindType = type, AuthLocks = locks, AuthStart = DateTime.Now, AuthEnd = end,
                 UserInfo = user as MakeCardUserInfo, TmpUserInfo = user as MakeCardTempUserInfo
             };
-            var data = ctx.ConvertBridge.CreateCardContent(view).Wrap(true, CardReadWriteHelper.HexStringToByteArray(card.CardId));
+            var c = CardOperationHelper.AppContext;
+            var data = c.ConvertBridge.CreateCardContent(view).Wrap(true, CardReadWriteHelper.HexStringToByteArray(card.CardId));
             SC.WriteCardData(data);
-            Assert.True(card.IsEmptyCard ? COP.CommitCreateCardAuth(view) : COP.CommitUpdateCardAuth(view));
+            var cop = c.DataProxy.CardOperationProxy;
+            Assert.True(card.IsEmptyCard ? cop.CommitCreateCardAuth(view) : cop.CommitUpdateCardAuth(view));
             SC.ReadCardData();
             Assert.False(SC.CurCardInfo.IsEmptyCard);
-            return COP.FindCardAuth(card.CardId);
+            return cop.FindCardAuth(card.CardId);
         }
 
         MakeCardTempUserInfo Holder(string phone)
@@ -157,7 +159,7 @@ namespace Veltetra.ECard.Tests
 
             // clear: erased on the card, cancelled on the server
             SC.ClearCardData();
-            Assert.True(COP.CommitClearCardAuth(SC.CurCardInfo, auth));
+            Assert.True(COP.CommitClearCardAuth(card, auth));
             SC.ReadCardData();
             Assert.True(SC.CurCardInfo.IsEmptyCard);
             Assert.NotEqual(0, COP.FindCardAuth(card.CardId).AuthState);
@@ -227,6 +229,71 @@ namespace Veltetra.ECard.Tests
                 Make(PutAndRead(NewUid()), BindType.Temp, Holder(phone), DateTime.Now.AddDays(1), Locks("l-v1-gate"));
             }
             Assert.False(CardOperationHelper.ValidateCardCount(BindType.Temp, phone));
+        }
+
+        [Fact]
+        public void AnEmptyRequiredFieldIsRefusedWithItsMessage()
+        {
+            string message;
+            Assert.False(new Veltetra.ECard.Modules.MakeCard.NormalMakeCard.HouseCardUserInfo(ctx).ValidateForm(out message));
+            Assert.Equal("请选择住户！", message);
+            Assert.False(new Veltetra.ECard.Modules.MakeCard.NormalMakeCard.TempCardUserInfo().ValidateForm(out message));
+            Assert.Equal("请输入姓名！", message);
+        }
+
+        [Fact]
+        public void AnIdCardIsReadMatchedToItsHouseholdAndThePersonsCardMade()
+        {
+            var file = Path.GetTempFileName();
+            File.WriteAllText(file, "张三\n男\n汉\n19900101\n深圳市南山区示例路1号\n440305199001010011\n");
+            Card("id-put " + file);
+            var read = new ManualResetEvent(false);
+            EventHandler<SensorMonitorEventArgs<IdentityReader, CardIdentityInfo>> h = (s, e) => { if (SC.CurIdentity != null) read.Set(); };
+            SC.IdentityMonitorChanged += h;
+            Assert.True(SC.FindIdentityReader());
+            SC.StartIdentityReader();
+            Assert.True(read.WaitOne(10000));
+            SC.StopIdentityReader();
+            SC.IdentityMonitorChanged -= h;
+            Card("id-remove");
+
+            int total;
+            var user = ctx.DataProxy.UserInfoProxy.FindPageUsers(new FindPageUserRequest { VillageId = ctx.VillageInfo.VillageId, NameLike = SC.CurIdentity.Name, PageIndex = 1, PageSize = 1000 }, out total)
+                .First(u => u.IdentityCard == SC.CurIdentity.CardNumber);
+            var card = PutAndRead(NewUid());
+            var auth = Make(card, BindType.UserCard, user, DateTime.Now.AddYears(100), Locks("l-v1-gate"));
+            Assert.Equal(SC.CurIdentity.CardNumber, auth.IdentityCard);
+            SC.ClearCardData();
+            Assert.True(COP.CommitClearCardAuth(card, auth));
+        }
+
+        [Fact]
+        public void ACrossProjectCardCarriesLocksOfSeveralProjects()
+        {
+            var open = new TestAppContext();
+            open.Init();
+            string msg;
+            Assert.True(new LoginViewModel(open).TryOpenLogin(null, "openuser", "123456", false, out msg), msg);
+            var projects = open.CurUser.VillageList.Where(p => p.ProjectType == 0).ToList();
+            open.VillageInfo = VillageInfoHelper.GetOpenVillageInfo(open.CurUser.UserId, projects[0]);
+            VillagePropertyDataHelper.Init(open);
+            CardOperationHelper.Init(open);
+            try
+            {
+                var locks = projects.Select(p =>
+                {
+                    VillagePropertyDataHelper.LoadVillageDetailCache(p.ProjectId);
+                    return VillagePropertyDataHelper.GetCacheData(p.ProjectId).CacheLockPropertyData.First(l => l.LockType == 0);
+                }).ToArray();
+                var auth = Make(PutAndRead(NewUid()), BindType.Temp, Holder(NewPhone()), DateTime.Now.AddDays(1), locks);
+                Assert.Contains("l-v1-gate", auth.AuthLockIds);
+                Assert.Contains("l-v2-gate", auth.AuthLockIds);
+            }
+            finally
+            {
+                VillagePropertyDataHelper.Init(ctx);
+                CardReaderFixture.Login(ctx, 100001);
+            }
         }
     }
 }

@@ -99,6 +99,7 @@ namespace Veltetra.ECard.Tests
                 var c = listener.GetContext();
                 var bytes = Encoding.UTF8.GetBytes("<rss xmlns:sparkle=\"http://www.andymatuschak.org/xml-namespaces/sparkle\"><channel><item>" +
                     "<enclosure url=\"http://127.0.0.1/setup.exe\" sparkle:version=\"" + version + "\" /></item></channel></rss>");
+                c.Response.ContentLength64 = bytes.Length;
                 c.Response.OutputStream.Write(bytes, 0, bytes.Length);
                 c.Response.Close();
                 listener.Stop();

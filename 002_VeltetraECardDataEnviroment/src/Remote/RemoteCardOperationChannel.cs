@@ -387,7 +387,7 @@ namespace Veltetra.ECard.DataEnviroment.Remote
                     {"CardOldData", ""},
                     {"CardNewData", ""},
                     {"CardOwner", cardViewData.CardOwnerId},
-                    {"CardTypeName", cardViewData.CardType},
+                    {"CardTypeName", cardViewData.CardTypeName},
                     {"VillageId", AppContext.VillageInfo.VillageId},
                     {"MakeCardType", (int)cardViewData.BindType}
                 };

@@ -40,7 +40,9 @@ namespace Veltetra.ECard.App
             {
                 return true;
             }
-            var program = Path.Combine(config.BaseDir, ConfigurationManager.AppSettings["localServicePath"] ?? "");
+            // 与 LoadConfig 相同，直接读配置文件（ConfigurationManager.AppSettings 可能是缓存的旧值）
+            var setting = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings["localServicePath"];
+            var program = Path.Combine(config.BaseDir, setting == null ? "" : setting.Value);
             if (!File.Exists(program))
             {
                 return false;

@@ -151,12 +151,13 @@ namespace Veltetra.ECard.Modules.MakeCard.BatchMakeCard
             // 
             // userManageUserInfo
             // 
-            this.userManageView.Init(UserManage.UserControlMode.BatchMakeCard);
             this.userManageView.FocusedUserChanged += OnVFocusedUserChanged;
             // 
             // batchMakeCardUserInfo
             // 
             this.makeCardUserView.Init(AppContext, true);
+            // Init binds the first page and reports its first user, so it runs once both are ready.
+            this.userManageView.Init(UserManage.UserControlMode.BatchMakeCard);
             // The list is held through its interface and must be cast to a control to be placed in
             // the panel.
             this.container.Panel2.Controls.Add((XtraUserControl)(object)this.userManageView);
