@@ -226,7 +226,11 @@ namespace Veltetra.ECard.Tests
             for (int i = 0; i < 5; i++)
             {
                 Assert.True(CardOperationHelper.ValidateCardCount(BindType.Temp, phone));
-                Make(PutAndRead(NewUid()), BindType.Temp, Holder(phone), DateTime.Now.AddDays(1), Locks("l-v1-gate"));
+                Assert.True(COP.CommitCreateCardAuth(new CardAuthViewData
+                {
+                    CardInfo = new CardInfo(NewUid(), true, CardType.Mifare, "M1卡"), BindType = BindType.Temp, TmpUserInfo = Holder(phone),
+                    AuthLocks = Locks("l-v1-gate"), AuthStart = DateTime.Now, AuthEnd = DateTime.Now.AddDays(1)
+                }));
             }
             Assert.False(CardOperationHelper.ValidateCardCount(BindType.Temp, phone));
         }
