@@ -90,6 +90,8 @@ namespace DevExpress.XtraLayout
         protected void Relayout() { var o = Owner; if (o != null) o.PerformLayout(); }
 
         internal bool Custom(Func<Size, int> dim) { return SizeConstraintsType == SizeConstraintsType.Custom && dim(MaxSize) > 0; }
+        /// <summary>With custom constraints the layout may shrink the item down to its MinSize when room is short.</summary>
+        internal bool Yields(Func<Size, int> dim) { return SizeConstraintsType == SizeConstraintsType.Custom && dim(MinSize) < dim(Size); }
         internal virtual bool FixedWidth { get { return Custom(s => s.Width); } }
         internal virtual bool FixedHeight { get { return Custom(s => s.Height); } }
 
@@ -256,8 +258,9 @@ namespace DevExpress.XtraLayout
             var items = g.Items.ToList();
             var dc = new Rectangle(design.X + l, design.Y + t, Math.Max(0, design.Width - l - r), Math.Max(0, design.Height - t - b));
             var tc = new Rectangle(target.X + l, target.Y + t, Math.Max(0, target.Width - l - r), Math.Max(0, target.Height - t - b));
-            var mx = Axis(items, i => i.Location.X, i => i.Width, i => i.FixedWidth, dc.Width, tc.X, tc.Width);
-            var my = Axis(items, i => i.Location.Y, i => i.Height, i => i.FixedHeight, dc.Height, tc.Y, tc.Height);
+            bool narrow = tc.Width < dc.Width, low = tc.Height < dc.Height;
+            var mx = Axis(items, i => i.Location.X, i => i.Width, i => i.FixedWidth && !(narrow && i.Yields(z => z.Width)), dc.Width, tc.X, tc.Width);
+            var my = Axis(items, i => i.Location.Y, i => i.Height, i => i.FixedHeight && !(low && i.Yields(z => z.Height)), dc.Height, tc.Y, tc.Height);
             foreach (var item in items)
             {
                 var d = new Rectangle(dc.X + item.Location.X, dc.Y + item.Location.Y, item.Width, item.Height);
