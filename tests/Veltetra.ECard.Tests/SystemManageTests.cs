@@ -64,12 +64,15 @@ namespace Veltetra.ECard.Tests
                     Find<OnOffSwitcher>(page, "switcherAdminCard").IsOn = !original.Config.EnableSuperAdminCard;
                     Find<ComboBoxEdit>(page, "cbxWorkMode").SelectedIndex = original.Config.WorkMode == SystemWorkMode.AutoMode ? 1 : 0;
                     Find<OnOffSwitcher>(page, "switcherSMS").IsOn = !smsBefore;
+                    var interval = Find<ComboBoxEdit>(page, "cbxCheckCardInterval");
+                    interval.SelectedIndex = interval.SelectedIndex == 0 ? 1 : 0;
                 }
 
                 var restarted = LoadedContext();
                 Assert.Equal(!original.Config.EnableUpgrade, restarted.Config.EnableUpgrade);
                 Assert.Equal(!original.Config.EnableSuperAdminCard, restarted.Config.EnableSuperAdminCard);
                 Assert.NotEqual(original.Config.WorkMode, restarted.Config.WorkMode);
+                Assert.NotEqual(original.Config.CheckInterval, restarted.Config.CheckInterval);
                 restarted.VillageInfo = new VillagePropertyData { VillageId = SeedVillageId };
                 VillagePropertyDataHelper.Init(restarted);
                 VillagePropertyDataHelper.LoadVillageSpecialConfig(SeedVillageId);
@@ -100,6 +103,7 @@ namespace Veltetra.ECard.Tests
                 var bytes = Encoding.UTF8.GetBytes("<rss xmlns:sparkle=\"http://www.andymatuschak.org/xml-namespaces/sparkle\"><channel><item>" +
                     "<enclosure url=\"http://127.0.0.1/setup.exe\" sparkle:version=\"" + version + "\" /></item></channel></rss>");
                 c.Response.ContentLength64 = bytes.Length;
+                c.Response.KeepAlive = false;
                 c.Response.OutputStream.Write(bytes, 0, bytes.Length);
                 c.Response.Close();
                 listener.Stop();

@@ -252,7 +252,6 @@ namespace Veltetra.ECard.Controls
             this.simpleLabelItem3.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
             this.simpleLabelItem3.Text = "写卡器版本";
             this.simpleLabelItem3.TextSize = new System.Drawing.Size(60, 14);
-            this.simpleLabelItem3.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
             // 
             // lblCardreaderVersion
             // 
@@ -265,7 +264,6 @@ namespace Veltetra.ECard.Controls
             this.lblCardreaderVersion.Size = new System.Drawing.Size(521, 28);
             this.lblCardreaderVersion.Text = " ";
             this.lblCardreaderVersion.TextSize = new System.Drawing.Size(60, 14);
-            this.lblCardreaderVersion.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
             // 
             // simpleLabelItem5
             // 
@@ -281,7 +279,6 @@ namespace Veltetra.ECard.Controls
             this.simpleLabelItem5.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
             this.simpleLabelItem5.Text = "身份证制卡";
             this.simpleLabelItem5.TextSize = new System.Drawing.Size(60, 14);
-            this.simpleLabelItem5.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
             // 
             // lblIdentitySupport
             // 
@@ -294,7 +291,6 @@ namespace Veltetra.ECard.Controls
             this.lblIdentitySupport.Size = new System.Drawing.Size(521, 28);
             this.lblIdentitySupport.Text = " ";
             this.lblIdentitySupport.TextSize = new System.Drawing.Size(60, 14);
-            this.lblIdentitySupport.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
             // 
             // lblVCode
             // 

@@ -591,7 +591,6 @@ namespace Veltetra.ECard.Modules.Main
             this.ribbonPageGroup5.ItemLinks.Add(this.btnGetHelp);
             this.ribbonPageGroup5.Name = "ribbonPageGroup5";
             this.ribbonPageGroup5.ShowCaptionButton = false;
-            this.ribbonPageGroup5.Visible = false;
             // 
             // ribbonStatusBar1
             // 

@@ -45,7 +45,11 @@ namespace Veltetra.ECard.Modules.Sys
             }
             try
             {
-                Process.Start(new ProcessStartInfo(FilePath) { UseShellExecute = true });
+                // Mono 6 no longer hands a document to the desktop's opener, so it is asked directly there
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                    Process.Start("xdg-open", "\"" + FilePath + "\"");
+                else
+                    Process.Start(new ProcessStartInfo(FilePath) { UseShellExecute = true });
             }
             catch (Exception ex)
             {

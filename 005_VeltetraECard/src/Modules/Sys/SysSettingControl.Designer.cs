@@ -186,7 +186,6 @@ namespace Veltetra.ECard.Modules.Sys
             this.simpleLabelItem2.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
             this.simpleLabelItem2.Text = "读卡器检测频率（毫秒）：";
             this.simpleLabelItem2.TextSize = new System.Drawing.Size(144, 14);
-            this.simpleLabelItem2.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
             // 
             // emptySpaceItem5
             // 
@@ -301,7 +300,6 @@ namespace Veltetra.ECard.Modules.Sys
             this.layoutControlItem4.TextToControlDistance = 0;
             this.layoutControlItem4.TextVisible = false;
             this.layoutControlItem4.TrimClientAreaToControl = false;
-            this.layoutControlItem4.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
             // 
             // layoutControlItem1
             // 
@@ -338,7 +336,6 @@ namespace Veltetra.ECard.Modules.Sys
             this.emptySpaceItem2.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
             this.emptySpaceItem2.Text = "emptySpaceItem2";
             this.emptySpaceItem2.TextSize = new System.Drawing.Size(0, 0);
-            this.emptySpaceItem2.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
             // 
             // emptySpaceItem6
             // 

@@ -60,6 +60,15 @@ namespace Veltetra.ECard.Modules.Sys
         public void SetCheckCard()
         {
             this.cbxCheckCardInterval.EditValue = this.AppContext.Config.CheckInterval;
+            this.cbxCheckCardInterval.SelectedIndexChanged += OnCheckCardIntervalChanged;
+        }
+
+        void OnCheckCardIntervalChanged(object sender, EventArgs e)
+        {
+            if (!SaveAll())
+            {
+                PopupWindowsHelper.ShowMessageDialog(AppContext.WorkForm, "保存失败");
+            }
         }
 
         void SetWorkMode()
