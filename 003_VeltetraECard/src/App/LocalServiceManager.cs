@@ -2,8 +2,8 @@ using System;
 using System.Configuration;
 using System.Diagnostics;
 using System.IO;
-using System.Net;
 using System.Threading;
+using Veltetra.ECard.Helpers;
 using Veltetra.ECard.Models;
 
 namespace Veltetra.ECard.App
@@ -86,15 +86,8 @@ namespace Veltetra.ECard.App
         {
             try
             {
-                var request = (HttpWebRequest)WebRequest.Create(string.Format("http://{0}:{1}/Upgrade/CheckNetRoute", Host, config.LocalServieConfig.LocalApiPort));
-                request.Method = "POST";
-                request.ContentType = "application/x-www-form-urlencoded";
-                request.ContentLength = 0;
-                request.Timeout = 2000;
-                using (var response = (HttpWebResponse)request.GetResponse())
-                {
-                    return response.StatusCode == HttpStatusCode.OK;
-                }
+                HttpRequestHelper.PostStream(string.Format("http://{0}:{1}/Upgrade/CheckNetRoute", Host, config.LocalServieConfig.LocalApiPort), "", 2000);
+                return true;
             }
             catch (Exception)
             {
