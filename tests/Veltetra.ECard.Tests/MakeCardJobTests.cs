@@ -2,14 +2,20 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
 using Veltetra.ECard.App;
 using Veltetra.ECard.ComPorts;
+using Veltetra.ECard.Core;
 using Veltetra.ECard.DataEnviroment.DataChannels;
 using Veltetra.ECard.DataEnviroment.Requests;
 using Veltetra.ECard.Helpers;
+using Veltetra.ECard.Installer;
 using Veltetra.ECard.Models;
 using Veltetra.ECard.Modules.Login.Village;
+using Veltetra.ECard.Modules.MakeCard.NormalMakeCard;
 using Veltetra.ECard.Modules.Utilitiy;
 using Veltetra.ECard.Sensors;
 using Xunit;
@@ -269,6 +275,37 @@ namespace Veltetra.ECard.Tests
             Assert.Equal(SC.CurIdentity.CardNumber, auth.IdentityCard);
             SC.ClearCardData();
             Assert.True(COP.CommitClearCardAuth(card, auth));
+        }
+
+        [Fact]
+        public void TheInstallerWindowsReadCardButtonReadsTheCardOnTheReader()
+        {
+            var installer = new InstallerAppContext();
+            installer.Init();
+            Assert.True(new LoginViewModel(installer).TryLogin(null, 100001, "admin", "123456", false).IsSuccess);
+            Assert.Same(installer, CardOperationHelper.AppContext);
+            VillagePropertyDataHelper.Init(installer);
+            VillagePropertyDataHelper.LoadData();
+            var form = (Form)installer.WorkForm;
+            var module = (NormalMakeCardModule)installer.ModuleManager.GetModule(ModuleEnum.MakeCard);
+            try
+            {
+                form.Show();
+                // the make-card view binds to the reader on a task of the module's Init
+                var actions = typeof(SensorController).GetField("CardSensorActionChanged", BindingFlags.NonPublic | BindingFlags.Instance);
+                Assert.True(SpinWait.SpinUntil(() => ((Delegate)actions.GetValue(SC)).GetInvocationList().Any(d => d.Target == module.View), 10000));
+                var uid = NewUid();
+                Card("put " + uid);
+                installer.Config.WorkMode = SystemWorkMode.ManulMode; // 读卡 reads in manual mode; in auto mode the monitor does
+                typeof(BarItem).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(StandIn.F<BarButtonItem>(form, "btnReadCard"), null);
+                Assert.Equal(uid, StandIn.F<CardInfo>(module.View, "cardInfo")?.CardId);
+            }
+            finally
+            {
+                module.UnLoad();
+                form.Dispose();
+                VillagePropertyDataHelper.Init(ctx);
+            }
         }
 
         [Fact]

@@ -1,6 +1,7 @@
 using System.Windows.Forms;
 using Veltetra.ECard.App;
 using Veltetra.ECard.Core;
+using Veltetra.ECard.Helpers;
 using Veltetra.ECard.Modules.Main;
 using Veltetra.ECard.Modules.Utilitiy;
 using Veltetra.ECard.Modules.Login.Village;
@@ -56,6 +57,8 @@ namespace Veltetra.ECard.Installer
 
             //AppType设置为安装版
             AppType = NfcAppType.Installer;
+
+            CardOperationHelper.Init(this);
         }
 
         /// <summary>

@@ -93,6 +93,7 @@ namespace Veltetra.ECard.Modules.Main
             this.btnTestCardReader.Id = 1;
             this.btnTestCardReader.LargeGlyph = global::Veltetra.ECard.Modules.Resource.cardline;
             this.btnTestCardReader.Name = "btnTestCardReader";
+            this.btnTestCardReader.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnTestCardReader_ItemClick);
             // 
             // ribbonPageGroup2
             // 
@@ -106,18 +107,21 @@ namespace Veltetra.ECard.Modules.Main
             this.btnReadCard.Caption = "读卡";
             this.btnReadCard.Id = 2;
             this.btnReadCard.Name = "btnReadCard";
+            this.btnReadCard.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnReadCard_ItemClick);
             // 
             // btnClearCard
             // 
             this.btnClearCard.Caption = "清空卡";
             this.btnClearCard.Id = 3;
             this.btnClearCard.Name = "btnClearCard";
+            this.btnClearCard.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnClearCard_ItemClick);
             // 
             // btnMakeCard
             // 
             this.btnMakeCard.Caption = "制卡";
             this.btnMakeCard.Id = 4;
             this.btnMakeCard.Name = "btnMakeCard";
+            this.btnMakeCard.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnMakeCard_ItemClick);
             // 
             // IMainForm
             // 

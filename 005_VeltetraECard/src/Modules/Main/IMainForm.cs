@@ -4,6 +4,7 @@ using Veltetra.ECard.Core;
 using Veltetra.ECard.Core.Main;
 using Veltetra.ECard.Helpers;
 using DevExpress.XtraBars.Ribbon;
+using Veltetra.ECard.Modules.MakeCard;
 using Veltetra.ECard.Modules.UserManage;
 using System.Collections.Generic;
 
@@ -49,6 +50,42 @@ namespace Veltetra.ECard.Modules.Main
                 // anyway.
                 Visible = true;
             }
+        }
+
+        private void btnTestCardReader_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            this.DoButtonAction(this.btnTestCardReader, () =>
+            {
+                var module = GetModule<IMakeCardModule>(ModuleEnum.MakeCard);
+                module.SearchCardReader(null);
+            });
+        }
+
+        private void btnReadCard_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            this.DoButtonAction(this.btnReadCard, () =>
+            {
+                var module = GetModule<IMakeCardModule>(ModuleEnum.MakeCard);
+                module.ReadCard();
+            });
+        }
+
+        private void btnMakeCard_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            this.DoButtonAction(this.btnMakeCard, () =>
+            {
+                var module = GetModule<IMakeCardModule>(ModuleEnum.MakeCard);
+                module.MakeCard();
+            });
+        }
+
+        private void btnClearCard_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            this.DoButtonAction(this.btnClearCard, () =>
+            {
+                var module = GetModule<IMakeCardModule>(ModuleEnum.MakeCard);
+                module.ClearCard();
+            });
         }
 
         #region IMainModuleView Members
