@@ -1,3 +1,4 @@
+// Stands in for the UVC (ST95HF) reader driver binding, which is not in the source: it finds no reader.
 namespace Veltetra.ECard.ComPorts
 {
     /// <summary>

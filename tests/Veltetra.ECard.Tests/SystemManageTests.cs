@@ -77,6 +77,20 @@ namespace Veltetra.ECard.Tests
                 VillagePropertyDataHelper.Init(restarted);
                 VillagePropertyDataHelper.LoadVillageSpecialConfig(SeedVillageId);
                 Assert.Equal(!smsBefore, restarted.VillageInfo.SpecialConfig.CardsSendMsg);
+
+                // a village manager's page hides the admin-card switch; saving leaves the setting as it was
+                var manager = LoadedContext();
+                manager.AppType = NfcAppType.Village;
+                manager.CurUser = new LoginUser();
+                manager.VillageInfo = restarted.VillageInfo;
+                manager.Config.EnableSuperAdminCard = false;
+                using (var page = new SysSettingControl(manager))
+                {
+                    page.CreateControl();
+                    var interval = Find<ComboBoxEdit>(page, "cbxCheckCardInterval");
+                    interval.SelectedIndex = interval.SelectedIndex == 0 ? 1 : 0;
+                }
+                Assert.False(LoadedContext().Config.EnableSuperAdminCard);
             }
             finally
             {

@@ -114,11 +114,12 @@ namespace Veltetra.ECard.Modules.Sys
 
         void SetSuperAdminCardConfig()
         {
-            // Shown only for open-platform users with no parent user.
+            // Every user's switch holds the saved value, so SaveAll writes it back unchanged when
+            // hidden. Shown only for open-platform users with no parent user.
+            switcherAdminCard.Set(AppContext.Config.EnableSuperAdminCard, "开启", "关闭");
             if (AppContext.CurUser.IsOpenPlatform && string.IsNullOrEmpty(AppContext.CurUser.ParentOUserId))
             {
                 SetSuperAdminCardVisible(true);
-                switcherAdminCard.Set(AppContext.Config.EnableSuperAdminCard, "开启", "关闭");
                 switcherAdminCard.ToggleSwitched += OnSuperAdminCardConfigChanged;
             }
             else
@@ -481,8 +482,6 @@ namespace Veltetra.ECard.Modules.Sys
                 // Convert.ToInt32 parses to 800.
                 AppContext.Config.CheckInterval = Convert.ToInt32(cbxCheckCardInterval.EditValue ?? 550);
                 AppContext.Config.WorkMode = (SystemWorkMode)cbxWorkMode.SelectedIndex;
-                // When the admin-card row is hidden, the switch keeps its designer value and is
-                // still written here.
                 AppContext.Config.EnableSuperAdminCard = switcherAdminCard.IsOn;
 
                 // Only the self-reliant app type saves the offline host and network settings. It
