@@ -280,6 +280,24 @@ namespace Veltetra.ECard.Tests
         [Fact]
         public void TheInstallerWindowsReadCardButtonReadsTheCardOnTheReader()
         {
+            var uid = NewUid();
+            ReadInTheInstallerWindow(uid, module => Assert.Equal(uid, StandIn.F<CardInfo>(module.View, "cardInfo")?.CardId));
+        }
+
+        [Fact]
+        public void PickingATempCardInTheInstallerWindowGivesTheVillageTempPanel()
+        {
+            ReadInTheInstallerWindow(NewUid(), module =>
+            {
+                var typeView = StandIn.F<SelectMakeCardTypeView>(module.View, "_makeCardTypeView");
+                typeof(SelectMakeCardTypeView).GetMethod("picTempCard_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(typeView, new object[] { null, EventArgs.Empty });
+                Assert.IsType<TempCardUserInfo>(StandIn.F<object>(StandIn.F<MakeCardWorkView>(module.View, "_makeCardView"), "tmpUserPanel"));
+            });
+        }
+
+        /// <summary>Lays a card with this uid on the reader and clicks 读卡 in a logged-in installer window.</summary>
+        private void ReadInTheInstallerWindow(string uid, Action<NormalMakeCardModule> check)
+        {
             var installer = new InstallerAppContext();
             installer.Init();
             Assert.True(new LoginViewModel(installer).TryLogin(null, 100001, "admin", "123456", false).IsSuccess);
@@ -294,11 +312,10 @@ namespace Veltetra.ECard.Tests
                 // the make-card view binds to the reader on a task of the module's Init
                 var actions = typeof(SensorController).GetField("CardSensorActionChanged", BindingFlags.NonPublic | BindingFlags.Instance);
                 Assert.True(SpinWait.SpinUntil(() => ((Delegate)actions.GetValue(SC)).GetInvocationList().Any(d => d.Target == module.View), 10000));
-                var uid = NewUid();
                 Card("put " + uid);
                 installer.Config.WorkMode = SystemWorkMode.ManulMode; // 读卡 reads in manual mode; in auto mode the monitor does
                 typeof(BarItem).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(StandIn.F<BarButtonItem>(form, "btnReadCard"), null);
-                Assert.Equal(uid, StandIn.F<CardInfo>(module.View, "cardInfo")?.CardId);
+                check(module);
             }
             finally
             {

@@ -360,14 +360,14 @@ namespace Veltetra.ECard.Modules.MakeCard.NormalMakeCard
                     height = 93;
                     break;
                 case BindType.Temporary: //临时卡
-                    // The temporary panel type depends on AppType. For any other app type, no
-                    // panel is created or added.
+                    // The temporary panel type depends on AppType: Cabinet gets the SmartCity
+                    // panel; Server and the installer edition, which makes village cards, the village one.
                     if (AppContext.AppType == NfcAppType.Cabinet)
                     {
                         tmpUserPanel = new SCTempCardUserInfo();
                         this.plUserInfo.Controls.Add(tmpUserPanel as UserControl);
                     }
-                    else if (AppContext.AppType == NfcAppType.Server)
+                    else if (AppContext.AppType == NfcAppType.Server || AppContext.AppType == NfcAppType.Installer)
                     {
                         tmpUserPanel = new TempCardUserInfo();
                         this.plUserInfo.Controls.Add(tmpUserPanel as UserControl);

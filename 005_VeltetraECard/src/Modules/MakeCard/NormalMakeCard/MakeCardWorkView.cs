@@ -245,14 +245,14 @@ namespace Veltetra.ECard.Modules.MakeCard.NormalMakeCard
                 //临时卡
                 case BindType.Temp:
                     {
-                        // Only the CPU and M1 app types get a temp panel. For any other type
-                        // nothing is added to plUserInfo.
+                        // CPU gets the SmartCity temp panel; M1 and the installer edition, which
+                        // makes village cards, get the village one.
                         if (this.AppContext.AppType == NfcAppType.CPU)
                         {
                             this.tmpUserPanel = new SCTempCardUserInfo();
                             this.plUserInfo.Controls.Add(tmpUserPanel as UserControl);
                         }
-                        else if (this.AppContext.AppType == NfcAppType.M1)
+                        else if (this.AppContext.AppType == NfcAppType.M1 || this.AppContext.AppType == NfcAppType.Installer)
                         {
                             this.tmpUserPanel = new TempCardUserInfo();
                             this.plUserInfo.Controls.Add(tmpUserPanel as UserControl);
