@@ -80,7 +80,7 @@ namespace Veltetra.ECard.Village
         /// </summary>
         private string BuildUpgradeUrl()
         {
-            if (Network.CloudApiUri.StartsWith("http://"))
+            if (Network.CloudApiUri.StartsWith("http://") || Network.CloudApiUri.StartsWith("https://"))
             {
                 return string.Format("{0}{1}", Network.CloudApiUri, "ClientUpgrade/CheckVillageUpgradeConfig");
             }
