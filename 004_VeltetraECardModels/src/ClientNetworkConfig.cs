@@ -53,6 +53,10 @@ namespace Veltetra.ECard.Models
                         CloudApiUri = "api.cloud.example";
                     }
 
+                    if (CloudApiUri.StartsWith("https://"))
+                    {
+                        return CloudApiUri.TrimEnd('/') + "/";
+                    }
                     return string.Format("http://{0}/", CloudApiUri.Replace("http://", "").TrimEnd('/'));
                 case NetworkType.Intranet:
                     if (string.IsNullOrEmpty(ClientApiUri))

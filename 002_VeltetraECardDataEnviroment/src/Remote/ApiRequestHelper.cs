@@ -47,7 +47,7 @@ namespace Veltetra.ECard.DataEnviroment.Remote
                 cloudRootUrl = "http://nfc.example/";
             }
 
-            if (!cloudRootUrl.StartsWith("http://"))
+            if (!cloudRootUrl.StartsWith("http://") && !cloudRootUrl.StartsWith("https://"))
             {
                 cloudRootUrl = "http://" + cloudRootUrl;
             }
@@ -181,6 +181,7 @@ namespace Veltetra.ECard.DataEnviroment.Remote
             {
                 //记录异常信息                
                 var exceptionInfo = string.Format(Resources.InnerRequest_Exception, uri, ex.Message);
+                LogHelper.LogError(new Exception(exceptionInfo, ex));
 
                 return null;
             }
