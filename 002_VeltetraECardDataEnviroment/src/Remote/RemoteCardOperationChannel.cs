@@ -336,6 +336,7 @@ namespace Veltetra.ECard.DataEnviroment.Remote
             }
             catch (Exception ex)
             {
+                LogHelper.LogError(ex);
             }
         }
 
@@ -366,6 +367,7 @@ namespace Veltetra.ECard.DataEnviroment.Remote
             }
             catch (Exception ex)
             {
+                LogHelper.LogError(ex);
             }
         }
 
@@ -396,6 +398,7 @@ namespace Veltetra.ECard.DataEnviroment.Remote
             }
             catch (Exception ex)
             {
+                LogHelper.LogError(ex);
             }
         }
 
@@ -429,6 +432,7 @@ namespace Veltetra.ECard.DataEnviroment.Remote
             }
             catch (Exception ex)
             {
+                LogHelper.LogError(ex);
             }
         }
 
@@ -462,6 +466,7 @@ namespace Veltetra.ECard.DataEnviroment.Remote
             }
             catch (Exception ex)
             {
+                LogHelper.LogError(ex);
             }
         }
 
@@ -494,6 +499,7 @@ namespace Veltetra.ECard.DataEnviroment.Remote
             }
             catch (Exception ex)
             {
+                LogHelper.LogError(ex);
             }
         }
 
@@ -526,6 +532,7 @@ namespace Veltetra.ECard.DataEnviroment.Remote
             }
             catch (Exception ex)
             {
+                LogHelper.LogError(ex);
             }
         }
 
@@ -535,7 +542,11 @@ namespace Veltetra.ECard.DataEnviroment.Remote
             {
                 RequestResponse resultObj = ApiRequestHelper.InnerRequest("UploadOperation", HttpRequestType.POST, parameters);
 
-                bool isSuccess = resultObj.IsSuccess;
+                bool isSuccess = resultObj != null && resultObj.IsSuccess;
+                if (!isSuccess)
+                {
+                    LogHelper.LogError(new HttpRequestFailedException(resultObj == null ? "" : resultObj.Message));
+                }
             });
         }
 
