@@ -166,7 +166,7 @@ namespace Veltetra.ECard.DataEnviroment.Remote
             {
                 return true;
             }
-            throw new HttpRequestFailedException(reponse.Message);
+            throw new HttpRequestFailedException(reponse != null ? reponse.Message : "更新短信设置失败！");
         }
     }
 }
