@@ -59,7 +59,6 @@ namespace Veltetra.ECard.CardContentBridge
                     InstallCardContent install = new InstallCardContent()
                     {
                         BindType = viewData.BindType,
-                        Action = _lockTypeMaps[installlock.LockType],
                         StartTimestamp = CardReadWriteHelper.GetStartTimestamp(),
                         ExpireHour = CardReadWriteHelper.ToBCD(end.Hour.ToString())[0],
                         ExpireMinute = CardReadWriteHelper.ToBCD(((end.Minute / 10) * 10).ToString())[0],
@@ -69,6 +68,8 @@ namespace Veltetra.ECard.CardContentBridge
                         ExpireDay = CardReadWriteHelper.ToBCD(end.Day.ToString())[0],
                         VillageCode = (ushort)AppContext.VillageInfo.MakeCardVillageCode,
                     };
+                    if (installlock != null)
+                        install.Action = _lockTypeMaps[installlock.LockType];
                     // CardId must decode to at least eight bytes (16 hex digits). Bytes 4–7 become
                     // the card number, and a shorter value makes BlockCopy throw.
                     Buffer.BlockCopy(CardReadWriteHelper.HexStringToByteArray(viewData.CardInfo.CardId), 4, install.CardNo, 0, 4);
