@@ -65,7 +65,10 @@ namespace Veltetra.ECard.ComPorts
             // response is logged as no data and still returned to the caller.
             lock (sync)
             {
-                _WorkState = CardReaderWorkState.Reading;
+                if (_WorkState != CardReaderWorkState.Disposing)
+                {
+                    _WorkState = CardReaderWorkState.Reading;
+                }
                 if (CmdExcutor == null)
                 {
                     return ExcuteCmdResult.NoCardReader;
@@ -80,7 +83,10 @@ namespace Veltetra.ECard.ComPorts
                 {
                     LogHelper.LogInfo("没有返回数据");
                 }
-                _WorkState = CardReaderWorkState.Idle;
+                if (_WorkState != CardReaderWorkState.Disposing)
+                {
+                    _WorkState = CardReaderWorkState.Idle;
+                }
                 return result;
             }
         }
@@ -370,9 +376,9 @@ namespace Veltetra.ECard.ComPorts
         public SerialCommandParseResult ClearNotUsedCard(bool enableTimeout = true, int timeout = 5 * 1000)
         {
             //写卡
-            this.WriteContentSilence(new byte[] { 0XFF, 0XFF, 0XFF, 0XFF, 0XFF, 0XFF, 0XFF, 0XFF, 0XFF, 0XFF, 0XFF, 0XFF, 0XFF }, true, 5 * 1000);
+            this.WriteContentSilence(new byte[] { 0XFF, 0XFF, 0XFF, 0XFF, 0XFF, 0XFF, 0XFF, 0XFF, 0XFF, 0XFF, 0XFF, 0XFF, 0XFF }, enableTimeout, timeout);
             //清卡
-            return this.ClearCardDataSilence(true, 5 * 1000);
+            return this.ClearCardDataSilence(enableTimeout, timeout);
         }
 
         /// <summary>
@@ -405,6 +411,8 @@ namespace Veltetra.ECard.ComPorts
                 // restart the timer.
                 _WorkState = CardReaderWorkState.Disposing;
                 StopCardMonitor();
+                this.cardMonitor.Elapsed -= cardMonitor_Elapsed;
+                this.cardMonitor.Dispose();
                 this.CmdExcutor.Abort();
                 this.CmdExcutor.Dispose();
                 // With the executor nulled, later ExcuteCommand calls return NoCardReader.
