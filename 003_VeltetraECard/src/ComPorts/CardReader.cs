@@ -161,22 +161,27 @@ namespace Veltetra.ECard.ComPorts
             // The parse result is built even when nobody handles CmdExcuteFinished.
             var result = SerialCommandParseResult.Create(this, excuteResult);
 
-            if (CmdExcuteFinished != null)
+            try
             {
-                LogHelper.LogInfo(string.Format("{0}-{1}-{2}", result.IsSuccess, result.Message, result.SerialCommandResultType.ToString()));
+                if (CmdExcuteFinished != null)
+                {
+                    LogHelper.LogInfo(string.Format("{0}-{1}-{2}", result.IsSuccess, result.Message, result.SerialCommandResultType.ToString()));
 
-                CommandExcuteFinishedEventArgs evArgs = new CommandExcuteFinishedEventArgs(result);
+                    CommandExcuteFinishedEventArgs evArgs = new CommandExcuteFinishedEventArgs(result);
 
-                // The timer has no SynchronizingObject, so this event is raised on a thread-pool
-                // thread, not the caller's thread.
-                CmdExcuteFinished(this, evArgs);
+                    // The timer has no SynchronizingObject, so this event is raised on a thread-pool
+                    // thread, not the caller's thread.
+                    CmdExcuteFinished(this, evArgs);
+                }
             }
-
-            // Dispose may set Disposing during the read. Checking here keeps the timer from
-            // restarting on a disposed reader.
-            if (this._WorkState != CardReaderWorkState.Disposing)
+            finally
             {
-                this.RunCardMonitor();
+                // Dispose may set Disposing during the read. Checking here keeps the timer from
+                // restarting on a disposed reader.
+                if (this._WorkState != CardReaderWorkState.Disposing)
+                {
+                    this.RunCardMonitor();
+                }
             }
         }
 

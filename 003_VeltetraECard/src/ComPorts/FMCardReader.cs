@@ -47,14 +47,19 @@ namespace Veltetra.ECard.ComPorts
             var parseResult = SerialCommandParseResult.Create(this, result);
             // Listeners run on the timer thread, not the UI thread. A poll that got no answer is
             // also reported, as a parse of NoResponse.
-            if (CmdExcuteFinished != null)
+            try
             {
-                CommandExcuteFinishedEventArgs args = new CommandExcuteFinishedEventArgs(parseResult);
-                CmdExcuteFinished(this, args);
+                if (CmdExcuteFinished != null)
+                {
+                    CommandExcuteFinishedEventArgs args = new CommandExcuteFinishedEventArgs(parseResult);
+                    CmdExcuteFinished(this, args);
+                }
             }
-
-            // This does nothing once Dispose has set the Disposing state.
-            RunCardMonitor();
+            finally
+            {
+                // This does nothing once Dispose has set the Disposing state.
+                RunCardMonitor();
+            }
         }
 
         #endregion

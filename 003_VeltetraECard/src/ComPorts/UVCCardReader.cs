@@ -51,15 +51,20 @@ namespace Veltetra.ECard.ComPorts
             var result = ExcuteCommand(UVCCommandType.Test);
             var parseResult = SerialCommandParseResult.Create(this, result);
             // Listeners run on the timer thread, not the UI thread.
-            if (CmdExcuteFinished != null)
+            try
             {
-                CommandExcuteFinishedEventArgs args = new CommandExcuteFinishedEventArgs(parseResult);
-                CmdExcuteFinished(this, args);
+                if (CmdExcuteFinished != null)
+                {
+                    CommandExcuteFinishedEventArgs args = new CommandExcuteFinishedEventArgs(parseResult);
+                    CmdExcuteFinished(this, args);
+                }
             }
-
-            // There is no disposing state here. If Dispose ran during this tick, cardMonitor is
-            // null and no restart happens.
-            RunCardMonitor();
+            finally
+            {
+                // There is no disposing state here. If Dispose ran during this tick, cardMonitor is
+                // null and no restart happens.
+                RunCardMonitor();
+            }
         }
 
         #endregion
