@@ -1094,8 +1094,9 @@ namespace Veltetra.ECard.ComPorts
                 }
             }
 
-            // Keeps the bytes before index i. For {31 32 00 00 00}, i moves from 4 to 2 and the
-            // result is {31 32}. A two-byte array gives one byte back, a one-byte array none.
+            // Keeps the bytes before index i, and the byte at i when it is nonzero. For
+            // {31 32 00 00 00}, i moves from 4 to 2 and the result is {31 32}.
+            if (all[i] != 0x00) i++;
             byte[] result = new byte[i];
             Buffer.BlockCopy(all, 0, result, 0, i);
             return result;
