@@ -26,13 +26,18 @@ namespace LiveUpdate2
                 {
                     doc.LoadXml(client.DownloadString(args[0]));
                 }
-                // 与 SparkleClientUpgrade 相同：最后一个 item 为最新版本
-                var items = doc.SelectNodes("//item/enclosure");
-                var last = items.Count > 0 ? (XmlElement)items[items.Count - 1] : null;
+                // 与 SparkleClientUpgrade 相同：版本号最高的 item 为最新版本
+                const string sparkle = "http://www.andymatuschak.org/xml-namespaces/sparkle";
+                XmlElement last = null;
+                foreach (XmlElement item in doc.SelectNodes("//item/enclosure"))
+                {
+                    if (last == null || new Version(item.GetAttribute("version", sparkle)) > new Version(last.GetAttribute("version", sparkle)))
+                        last = item;
+                }
                 text = last == null
                     ? "更新信息中没有版本！"
                     : string.Format("{0}：将安装版本 {1}（{2}，检查 {3}）", args.Length > 1 ? args[1] : "",
-                        last.GetAttribute("version", "http://www.andymatuschak.org/xml-namespaces/sparkle"), last.GetAttribute("url"),
+                        last.GetAttribute("version", sparkle), last.GetAttribute("url"),
                         args.Length > 2 ? args[2] : "");
             }
             catch (Exception ex)

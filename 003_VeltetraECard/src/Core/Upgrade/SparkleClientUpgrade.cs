@@ -130,9 +130,11 @@ namespace Veltetra.ECard.Core.Upgrade
                                 switch( reader.Name )
                                 {
                                     case itemNode:
-                                        // The last item closed in document order wins, whatever
-                                        // its version number.
-                                        latestVersion = item;
+                                        // The item with the highest version number wins.
+                                        if (latestVersion == null || IsNewerVersion(item.Version, latestVersion.Version))
+                                        {
+                                            latestVersion = item;
+                                        }
                                         break;
                                 }
                                 break;
@@ -145,6 +147,27 @@ namespace Veltetra.ECard.Core.Upgrade
             {
                 latestVersion.AppName = _appName;
                 latestVersion.AppVersionInstalled = _curVersion;
+            }
+        }
+
+        private static bool IsNewerVersion(string candidate, string current)
+        {
+            Version candidateVer;
+            try
+            {
+                candidateVer = new Version(candidate);
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+            try
+            {
+                return candidateVer.CompareTo(new Version(current)) > 0;
+            }
+            catch (Exception)
+            {
+                return true;
             }
         }
 
@@ -182,9 +205,9 @@ namespace Veltetra.ECard.Core.Upgrade
                 processInfo.CreateNoWindow = false;
                 processInfo.WindowStyle = ProcessWindowStyle.Normal;
 
-                // The values are joined with single spaces and not quoted, so one that contains a
-                // space reaches the updater as several arguments.
-                string arguments = string.Format("{0} {1} {2}", _castUrl, _appName, _checkAssemblies);
+                // Each value is quoted, so one that contains a space reaches the updater as a
+                // single argument.
+                string arguments = string.Format("\"{0}\" \"{1}\" \"{2}\"", _castUrl, _appName, _checkAssemblies);
 
                 processInfo.Arguments = arguments;
 
