@@ -99,10 +99,10 @@ namespace Veltetra.ECard.HAL
 
         public bool Take(DataFrameBuffer buffer)
         {
-            // Reads only when begin + count is below Size. In a 96-byte buffer, begin 90 with
-            // count 5 is read, but count 6 is not. On rejection, Data becomes a zeroed array of
+            // Reads only when begin + count does not exceed Size. In a 96-byte buffer, begin 90 with
+            // count 6 is read, but count 7 is not. On rejection, Data becomes a zeroed array of
             // the design length.
-            if (buffer.Size <= (DesignBeginIndex + DesignByteCount))
+            if (buffer.Size < (DesignBeginIndex + DesignByteCount))
             {
                 Data = new byte[DesignByteCount];
                 return false;
@@ -118,12 +118,17 @@ namespace Veltetra.ECard.HAL
         public bool Print(DataFrameBuffer buffer)
         {
             // Uses the same range rule as Take and writes nothing when it fails. SetSegment copies
-            // DesignByteCount bytes, so GetBytes must return at least that many.
-            if (buffer.Size <= (DesignBeginIndex + DesignByteCount))
+            // DesignByteCount bytes, so shorter results from GetBytes are padded with zeros.
+            if (buffer.Size < (DesignBeginIndex + DesignByteCount))
             {
                 return false;
             }
-            buffer.SetSegment(DesignBeginIndex, DesignByteCount, this.GetBytes());
+            byte[] bytes = this.GetBytes();
+            if (bytes.Length < DesignByteCount)
+            {
+                Array.Resize(ref bytes, DesignByteCount);
+            }
+            buffer.SetSegment(DesignBeginIndex, DesignByteCount, bytes);
             return true;
         }
     }
