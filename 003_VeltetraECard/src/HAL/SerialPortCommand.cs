@@ -46,6 +46,7 @@ namespace Veltetra.ECard.HAL
         public void SendCommand(bool waitResponse)
         {
             // SerialPort raises DataReceived on a secondary thread, not on the caller's thread.
+            _serialPort.DataReceived -= OnDataReceived;
             _serialPort.DataReceived += OnDataReceived;
             var command = _byteCmd;
             _serialPort.Write(command, 0, command.Length);
