@@ -28,6 +28,8 @@ namespace Veltetra.ECard.Helpers
 
         private System.Threading.Timer _SearchTimer;
 
+        private readonly object _searchLock = new object();
+
         public CardReaderSerarch(BaseAppContext appContext)
         {
             this._appContext = appContext;
@@ -35,12 +37,14 @@ namespace Veltetra.ECard.Helpers
 
         public void StartSearch(CardReaderDriverType[] driverTypes) {
 
-            if (_isSearching) return;
+            lock (_searchLock)
+            {
+                if (_isSearching) return;
+                _isSearching = true;
+            }
 
             Task task = new Task(() =>
                 {
-                    _isSearching = true;
-
                     try
                     {
                         LogHelper.LogInfo("开始搜索读卡器");
@@ -124,9 +128,10 @@ namespace Veltetra.ECard.Helpers
                 if (_abortSearching) break;
 
                 LogHelper.LogInfo(string.Format("开始测试串口【{0}】！", portName));
+                CardReader cardReader = null;
                 try
                 {
-                    CardReader cardReader = new CardReader(portName);
+                    cardReader = new CardReader(portName);
                     if (TestSerialPort(cardReader))
                     {
                         LogHelper.LogInfo(string.Format("测试串口【{0}】成功！", portName));
@@ -141,6 +146,7 @@ namespace Veltetra.ECard.Helpers
                 {
                     LogHelper.LogInfo(string.Format("测试串口【{0}】错误！", portName));
                     LogHelper.LogError(ex);
+                    if (cardReader != null) cardReader.Dispose();
                 }
             }
             return null;
