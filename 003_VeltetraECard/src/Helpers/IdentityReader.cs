@@ -37,6 +37,13 @@ namespace Veltetra.ECard.Helpers
         private System.Timers.Timer readerMonitor = new System.Timers.Timer();
 
         /// <summary>
+        /// 是否已释放
+        /// </summary>
+        private bool disposed = false;
+
+        private readonly object disposeLock = new object();
+
+        /// <summary>
         /// 身份证读卡器类初始化
         /// </summary>
         public IdentityReader()
@@ -187,17 +194,36 @@ namespace Veltetra.ECard.Helpers
         /// </summary>
         public void Dispose()
         {
-            Close();
+            lock (disposeLock)
+            {
+                disposed = true;
+                readerMonitor.Elapsed -= readerMonitor_Elapsed;
+                Close();
+                readerMonitor.Dispose();
+            }
         }
 
         #region 执行核心逻辑
         private void readerMonitor_Elapsed(object sender, ElapsedEventArgs e)
         {
             // Stopping during the read keeps a slow SDK call from overlapping the next tick. The
-            // timer restarts afterwards, even after ReadIdentity closed the reader.
+            // timer restarts afterwards unless disposed, even after ReadIdentity closed the reader.
             Stop();
-            ReadIdentity();
-            Start();
+            try
+            {
+                ReadIdentity();
+            }
+            catch (Exception ex)
+            {
+                LogHelper.LogError(ex);
+            }
+            lock (disposeLock)
+            {
+                if (!disposed)
+                {
+                    Start();
+                }
+            }
         }
         #endregion
     }

@@ -500,6 +500,7 @@ namespace Veltetra.ECard.Sensors
                 // Unsubscribe so a dropped reader can no longer call back into the controller.
                 IdentityReader.IdentityCardCatched -= IdentityReader_NewIdentityCardCatched;
                 IdentityReader.IdentityReaderDisconnected -= IdentityReader_IdentityReaderDisconnected;
+                IdentityReader.Dispose();
 
                 IdentityReader = null;
                 HasIdentity = false;
