@@ -89,6 +89,7 @@ namespace Veltetra.ECard.Models
             dataItems["VillageCode"].Data = this.VillageCode;
             dataItems["CountIndex"].Data = this.CountIndex;
             dataItems["BuildingCode"].Data = this.BuildingCode;
+            dataItems["FloorCode"].Data = this.FloorCode;
             dataItems["Function"].Data = this.Function;
             dataItems["UserName"].Data = this.UserName;
             dataItems["Setting"].Data = this.Setting;
