@@ -244,7 +244,14 @@ namespace Veltetra.ECard
                 // the sender.
                 if (callEvent && this.pageChanged != null)
                 {
-                    this.pageChanged(this, null);
+                    try
+                    {
+                        this.pageChanged(this, null);
+                    }
+                    catch (Exception handlerEx)
+                    {
+                        Trace.WriteLine(handlerEx.Message);
+                    }
                 }
                 // With one page or none, every button, Goto included, stays disabled.
                 if (this.PageCount <= 1)
@@ -285,8 +292,9 @@ namespace Veltetra.ECard
             }
             catch (Exception ex)
             {
-                // Any exception, including one thrown by a page-changed handler, is only traced as
-                // its message. The buttons may then keep the disabled state set above.
+                // An exception thrown by a page-changed handler is traced where the event is raised,
+                // and the button state is still set. Any other exception is only traced as its
+                // message. The buttons may then keep the disabled state set above.
                 Trace.WriteLine(ex.Message);
             }
         }
