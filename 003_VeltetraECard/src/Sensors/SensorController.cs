@@ -159,7 +159,7 @@ namespace Veltetra.ECard.Sensors
             // raised in that case.
             this.CardReader = e.CardReader;
 
-            NotifyNfcSensorActionEnd(SensorAction.Search, null, "完成搜索传感器");
+            NotifyNfcSensorActionEnd(SensorAction.Search, null, null, "完成搜索传感器");
             if (CardReader != null)
             {
                 CardReader.Beep(1, true, 5000); //搜索到一次就响一下吧
@@ -208,7 +208,7 @@ namespace Veltetra.ECard.Sensors
             }
             finally
             {
-                NotifyNfcSensorActionEnd(SensorAction.Test, CurCardInfo, "结束测试读写卡传感器");
+                NotifyNfcSensorActionEnd(SensorAction.Test, CurCardInfo, null, "结束测试读写卡传感器");
             }
         }
 
@@ -282,8 +282,9 @@ namespace Veltetra.ECard.Sensors
                 // swallowed, so cmdRslt stays null in the End event.
                 cmdRslt = CardReader.WriteContent(writeData, true, 5000);
             }
-            catch
+            catch (Exception ex)
             {
+                LogHelper.LogError(ex);
 
 
             }
@@ -328,8 +329,9 @@ namespace Veltetra.ECard.Sensors
                         , new byte[]{ 0x02, 0xA0, 0x05, 0x52, 0x53, 0x55, 0x43, 0x43, 0x05, 0xA0 }, ErrorType.None));
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                LogHelper.LogError(ex);
 
 
             }
@@ -448,8 +450,8 @@ namespace Veltetra.ECard.Sensors
         /// </summary>
         public bool FindIdentityReader()
         {
-            // The reader object is created only once. When it already exists this returns true
-            // without calling Find again.
+            // The reader object is created only once. When it already exists Find is called again
+            // only if the previous attempt failed.
             if (IdentityReader == null)
             {
                 IdentityReader = new IdentityReader();
@@ -458,7 +460,9 @@ namespace Veltetra.ECard.Sensors
                 HasIdentity = IdentityReader.Find();
                 return HasIdentity;     //通常情况下这里每次运行都应该去初始化一次读卡器
             }
-            return true;
+            if (!HasIdentity)
+                HasIdentity = IdentityReader.Find();
+            return HasIdentity;
         }
 
         private void IdentityReader_IdentityReaderDisconnected(object sender, EventArgs e)
