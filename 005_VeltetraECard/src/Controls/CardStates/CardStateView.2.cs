@@ -81,9 +81,10 @@ namespace Veltetra.ECard.Controls.CardStates
             }
             catch (Exception ex)
             {
-                // A thrown exception is only logged. The grid and pager keep their previous
-                // contents.
+                // A thrown exception is logged, and the grid and pager are cleared as for a
+                // failed response.
                 LogHelper.LogError(ex);
+                SetDataGridWhenResponse(null, pager, gridResidentCards);
             }
         }
 
