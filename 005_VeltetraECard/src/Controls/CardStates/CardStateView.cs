@@ -240,10 +240,11 @@ namespace Veltetra.ECard.Controls.CardStates {
 
         #region 初始化信息
         public void Init() {
-            // Only hides the admin tab. Nothing here sets it visible again, so its visibility for
-            // super admins depends on the designer default.
+            // Hides the admin tab for non-super admins and shows it for super admins.
             if(!AppContext.CurUser.IsSuperAdmin) {
                 this.tabA.PageVisible = false;
+            } else {
+                this.tabA.PageVisible = true;
             }
 
             // Clearing all four grids drops the previous context's rows, so tabs not queried below
@@ -278,6 +279,7 @@ namespace Veltetra.ECard.Controls.CardStates {
                 case 0:
                     cardUserListInterface = "CardUserList";
                     this.tabR.Text = "用户卡";
+                    this.colRHouse.Visible = true;
                     this.lblBuildingFilterTitle.Text = "楼栋名称";
                     this.lblCbxBuildingFilterContainer.Visibility = LayoutVisibility.Always;
                     this.lblCbxCpyFilterContainer.Visibility = LayoutVisibility.Never;
@@ -299,6 +301,7 @@ namespace Veltetra.ECard.Controls.CardStates {
                     cardUserListInterface = "CardUserList";
                     this.tabR.Text = "员工卡";
                     this.lblBuildingFilterTitle.Text = "区域名称";
+                    this.colRHouse.Visible = true;
                     this.lblCbxBuildingFilterContainer.Visibility = LayoutVisibility.Always;
                     this.lblCbxCpyFilterContainer.Visibility = LayoutVisibility.Never;
                     this.colRFloor.Visible = true;
@@ -373,11 +376,12 @@ namespace Veltetra.ECard.Controls.CardStates {
         #region 查询
         /// <summary>
         /// This clears the filters and page index of all four tabs but does not query. Init calls
-        /// it before anything is loaded. It leaves the department lookup unchanged.
+        /// it before anything is loaded. It also clears the department lookup.
         /// </summary>
         private void ResetFilterInfo() {
             try {
                 this.cbBuildingNames.EditValue = null;
+                this.cbDepartmentNames.EditValue = null;
                 this.txtRUserName.Text = "";
                 this.txtRPhoneNo.Text = "";
                 this.txtRNFCCardNo.Text = "";
