@@ -243,7 +243,21 @@ namespace Veltetra.ECard.Helpers {
                                         p.SetValue(eobj, "", null);
                                         break;
                                     default:
-                                        p.SetValue(eobj, "", null);
+                                        if (p.PropertyType.IsAssignableFrom(typeof(string))) {
+                                            p.SetValue(eobj, "", null);
+                                        }
+                                        else {
+                                            // Text that cannot be converted leaves the property at its default value.
+                                            try {
+                                                p.SetValue(eobj, Convert.ChangeType(row[i], GetCoreType(p.PropertyType)), null);
+                                            }
+                                            catch (FormatException) {
+                                            }
+                                            catch (InvalidCastException) {
+                                            }
+                                            catch (OverflowException) {
+                                            }
+                                        }
                                         break;
                                 }
                             }
