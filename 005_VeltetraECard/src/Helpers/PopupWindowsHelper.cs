@@ -126,12 +126,14 @@ namespace Veltetra.ECard.Helpers {
         public static DialogResult ShowMessageDialog(XtraForm host, string message, MessageTitle title = MessageTitle.Normal) {
             // Cancel is also what a user's cancel returns, so callers cannot tell a skipped dialog
             // from a dismissed one.
-            if (showingType != DialogType.None) {
-                return DialogResult.Cancel;
+            lock (sync) {
+                if (showingType != DialogType.None) {
+                    return DialogResult.Cancel;
+                }
+                showingType = DialogType.Message;
             }
 
             try {
-                showingType = DialogType.Message;
 
                 int titleIndex = (int)title;
                 return XtraMessageBox.Show(host, message, titles[titleIndex]);
@@ -155,12 +157,14 @@ namespace Veltetra.ECard.Helpers {
         /// <param name="message"> 弹窗展示的内容 </param>
         /// <returns> 对话框结果 </returns>
         public static DialogResult ShowYesNoDialog(XtraForm host, string message) {
-            if (showingType != DialogType.None) {
-                return DialogResult.Cancel;
+            lock (sync) {
+                if (showingType != DialogType.None) {
+                    return DialogResult.Cancel;
+                }
+                showingType = DialogType.Select;
             }
 
             try {
-                showingType = DialogType.Select;
 
                 int index = (int)MessageTitle.Select;
                 return XtraMessageBox.Show(host, message, titles[index], MessageBoxButtons.YesNo);
@@ -180,12 +184,14 @@ namespace Veltetra.ECard.Helpers {
         /// state, so the two block each other.
         /// </summary>
         public static DialogResult ShowDialog(XtraForm host, string message, MessageBoxButtons buttons) {
-            if (showingType != DialogType.None) {
-                return DialogResult.Cancel;
+            lock (sync) {
+                if (showingType != DialogType.None) {
+                    return DialogResult.Cancel;
+                }
+                showingType = DialogType.Select;
             }
 
             try {
-                showingType = DialogType.Select;
 
                 int index = (int)MessageTitle.Select;
                 return XtraMessageBox.Show(host, message, titles[index], buttons);
@@ -215,15 +221,17 @@ namespace Veltetra.ECard.Helpers {
 
             // When another dialog is open, no wait form is shown. The matching close then does
             // nothing, because the state is not Progress.
-            if (showingType != DialogType.None) {
-                return;
+            lock (sync) {
+                if (showingType != DialogType.None) {
+                    return;
+                }
+                // The state is set before Invoke, so a failure inside the call still leaves it as
+                // Progress until CloseLoadingDialog resets it.
+                showingType = DialogType.Progress;
             }
 
             try
             {
-                // The state is set before Invoke, so a failure inside the call still leaves it as
-                // Progress until CloseLoadingDialog resets it.
-                showingType = DialogType.Progress;
                 // Invoke runs the wait form on the host's UI thread and blocks until it is shown.
                 // This needs the host's window handle to exist.
                 host.Invoke(new Action(() => {
