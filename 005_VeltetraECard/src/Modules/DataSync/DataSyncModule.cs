@@ -79,6 +79,7 @@ namespace Veltetra.ECard.Modules.DataSync
             // The first argument must be a DataSyncType. An empty array throws
             // IndexOutOfRangeException, and a null or differently typed value throws when unboxed.
             _syncType = (DataSyncType)args[0];
+            _Initialiezed = true;
         }
 
         /// <summary>
@@ -139,6 +140,7 @@ namespace Veltetra.ECard.Modules.DataSync
                         View = downView;
 
                         downView.ShowDialog(AppContext.WorkForm);
+                        downView.Dispose();
                         break;
                     }
                 case DataSyncType.Upload:
@@ -153,6 +155,7 @@ namespace Veltetra.ECard.Modules.DataSync
                         // if there was none.
                         SyncResult = !uploadView.HasError;
                         this.Exit = uploadView.Exit;
+                        uploadView.Dispose();
                         break;
                     }
             }
