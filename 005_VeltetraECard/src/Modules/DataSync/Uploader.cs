@@ -143,6 +143,10 @@ namespace Veltetra.ECard.Modules.DataSync
                         // Dapper buffers the result by default, so the repeated Count() calls do
                         // not run the query again.
                         var offlineItems = connection.Query<HouseholdsInfoModel>(offlineItemsSql);
+                        if (offlineItems.Count() <= 0)
+                        {
+                            continue;
+                        }
 
                         int startIndex = 0;
                         do
