@@ -46,9 +46,12 @@ namespace Veltetra.ECard.Modules.Login.Common
 
         private void btnSaveInternet_Click(object sender, EventArgs e)
         {
-            // Cleared first, so a Cloud save stores no client address. The intranet branch sets it
+            // Cleared for non-intranet saves, so a Cloud save stores no client address. The intranet branch sets it
             // only after both checks pass.
-            this.networkInfo.ClientApiUri = "";
+            if (this.networkInfo.NetworkType != NetworkType.IntranetLAN)
+            {
+                this.networkInfo.ClientApiUri = "";
+            }
             switch (this.networkInfo.NetworkType)
             {
                 case NetworkType.Cloud:
@@ -77,7 +80,13 @@ namespace Veltetra.ECard.Modules.Login.Common
                         }
                         else
                         {
-                            this.networkInfo.ClientApiPort = int.Parse(text2);
+                            int port;
+                            if (!int.TryParse(text2, out port))
+                            {
+                                PopupWindowsHelper.ShowMessageDialog(this, "无效的端口！", MessageTitle.Error);
+                                return;
+                            }
+                            this.networkInfo.ClientApiPort = port;
                         }
                         this.networkInfo.ClientApiUri = text;
                     }
