@@ -63,11 +63,7 @@ namespace Veltetra.ECard.Modules.Login
 
             if (villages == null)
             {
-                villages = new List<OpenUserProjectInfo> {
-                    new OpenUserProjectInfo { ProjectId = System.Guid.NewGuid().ToString("N"), ProjectName = "测试1" },
-                    new OpenUserProjectInfo { ProjectId = System.Guid.NewGuid().ToString("N"), ProjectName = "测试2" },
-                    new OpenUserProjectInfo { ProjectId = System.Guid.NewGuid().ToString("N"), ProjectName = "测试3" }
-                };
+                villages = new List<OpenUserProjectInfo>();
             }
 
             if (villages == null || villages.Count <= 0)
