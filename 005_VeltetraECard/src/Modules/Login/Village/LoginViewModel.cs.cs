@@ -102,7 +102,7 @@ namespace Veltetra.ECard.Modules.Login.Village
             {
                 Directory.CreateDirectory(userRoot);
             }
-            using (FileStream fsInfo = new FileStream(userFile, FileMode.OpenOrCreate, FileAccess.Write))
+            using (FileStream fsInfo = new FileStream(userFile, FileMode.Create, FileAccess.Write))
             {
                 BinaryFormatter _formatter = new BinaryFormatter();//实例化Formatter
                                                                    //写入user对象
@@ -182,6 +182,8 @@ namespace Veltetra.ECard.Modules.Login.Village
                 catch (Exception err)
                 {
                     LogHelper.LogError(err);
+                    PopupWindowsHelper.ShowMessageDialog(loginForm, "小区信息获取失败！", MessageTitle.Error);
+                    return new LoginResult() { IsSuccess = false, Message = "小区信息获取失败！" };
                 }
                 return new LoginResult() { IsSuccess = true, Message = "登陆成功" };
             }
@@ -447,6 +449,8 @@ namespace Veltetra.ECard.Modules.Login.Village
                 catch (Exception err)
                 {
                     LogHelper.LogError(err);
+                    msg = "小区信息获取失败！";
+                    return false;
                 }
                 return true;
             }
