@@ -100,6 +100,10 @@ namespace Veltetra.ECard.Modules.Login.Village
                 LogHelper.LogError(e);
                 XtraMessageBox.Show("启动程序发生致命错误，即将退出！", "错误");
             }
+            finally
+            {
+                loginView.Dispose();
+            }
         }
 
         public void ReLogin()
@@ -184,6 +188,11 @@ namespace Veltetra.ECard.Modules.Login.Village
                 // An exception while picking counts as no choice, so the caller falls back to
                 // AppContext.VillageInfo.
                 return false;
+            }
+            finally
+            {
+                if (frmSwitchVillages != null)
+                    frmSwitchVillages.Dispose();
             }
         }
     }
