@@ -559,6 +559,7 @@ namespace Veltetra.ECard.Modules.Main
                 var switchVillageView = new Login.SwitchVillagesView(AppContext);
                 switchVillageView.Show(null, true);
                 selectVillage = switchVillageView.SelectVillage;
+                switchVillageView.Dispose();
             }
             else if (AppContext.CurUser.VillageList.Count == 1)
             {

@@ -521,6 +521,7 @@ namespace Veltetra.ECard.Modules.Main
                 SwitchVillagesView switchView = new SwitchVillagesView(this.AppContext);
                 switchView.Show(null, true);
                 selectVillgae = switchView.SelectVillage;
+                switchView.Dispose();
 
             }
             else if (this.AppContext.CurUser.VillageList.Count == 1)

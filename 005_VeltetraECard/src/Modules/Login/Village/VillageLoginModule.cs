@@ -107,6 +107,10 @@ namespace Veltetra.ECard.Modules.Login.Village
                 LogHelper.LogError(ex);
                 int num = (int)XtraMessageBox.Show("启动程序发生致命错误，即将退出！", "错误");
             }
+            finally
+            {
+                ((Form)formCommonLogin).Dispose();
+            }
         }
 
         public void ReLogin()
@@ -186,6 +190,11 @@ namespace Veltetra.ECard.Modules.Login.Village
                 // Errors are logged and treated like a cancelled choice.
                 LogHelper.LogError(ex);
                 return false;
+            }
+            finally
+            {
+                if (switchVillagesView != null)
+                    ((Form)switchVillagesView).Dispose();
             }
         }
     }
