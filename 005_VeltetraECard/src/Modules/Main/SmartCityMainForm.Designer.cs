@@ -180,7 +180,7 @@ namespace Veltetra.ECard.Modules.Main
         #endregion
         private void btnMakeCardRecords_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            DoButtonAction(btnBatchMakeCard, () =>
+            DoButtonAction(btnMakeCardRecords, () =>
             {
                 Veltetra.ECard.Modules.MakeCardLog.IMakeCardLogModule makeCardLogModule = GetModule<Veltetra.ECard.Modules.MakeCardLog.IMakeCardLogModule>(ModuleEnum.MakeCardLog);
                 makeCardLogModule.ReportLoss();
@@ -189,7 +189,7 @@ namespace Veltetra.ECard.Modules.Main
 
         private void btnReportLossRecords_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            DoButtonAction(btnBatchMakeCard, () =>
+            DoButtonAction(btnReportLossRecords, () =>
             {
                 Veltetra.ECard.Modules.MakeCardLog.IMakeCardLogModule makeCardLogModule = GetModule<Veltetra.ECard.Modules.MakeCardLog.IMakeCardLogModule>(ModuleEnum.MakeCardLog);
                 makeCardLogModule.CancelReportLoss();
@@ -232,7 +232,7 @@ namespace Veltetra.ECard.Modules.Main
 
             if (moduleType == ModuleEnum.None)
                 return;
-            DoButtonAction(btnImpUserInfo, () =>
+            DoButtonAction(btnDownloadTemplate, () =>
             {
                 Veltetra.ECard.Modules.UserManage.IUserManageModule userManageModule = GetModule<Veltetra.ECard.Modules.UserManage.IUserManageModule>(moduleType);
                 userManageModule.DownloadTemplate();
@@ -314,7 +314,7 @@ namespace Veltetra.ECard.Modules.Main
             if (moduleType == ModuleEnum.None)
                 return; 
             
-            DoButtonAction(btnImpUserInfo, () =>
+            DoButtonAction(btnUserInfoManage, () =>
             {
                 Veltetra.ECard.Modules.UserManage.IUserManageModule userManageModule = GetModule<Veltetra.ECard.Modules.UserManage.IUserManageModule>(moduleType);
                 userManageModule.Create();
@@ -667,6 +667,7 @@ namespace Veltetra.ECard.Modules.Main
                         if (needExit)
                         {
                             Application.Exit();
+                            return;
                         }
                     }
 

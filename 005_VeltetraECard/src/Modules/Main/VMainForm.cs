@@ -171,7 +171,7 @@ namespace Veltetra.ECard.Modules.Main
         #region 发卡记录
         private void btnMakeCardRecords_ItemClick(object sender, ItemClickEventArgs e)
         {
-            this.DoButtonAction(this.btnBatchMakeCard, () =>
+            this.DoButtonAction(this.btnMakeCardRecords, () =>
             {
                 var module = GetModule<IMakeCardLogModule>(ModuleEnum.ReportLoss);
                 module.ReportLoss();
@@ -180,7 +180,7 @@ namespace Veltetra.ECard.Modules.Main
 
         private void btnReportLossRecords_ItemClick(object sender, ItemClickEventArgs e)
         {
-            this.DoButtonAction(this.btnBatchMakeCard, () =>
+            this.DoButtonAction(this.btnReportLossRecords, () =>
             {
                 var module = GetModule<IMakeCardLogModule>(ModuleEnum.ReportLoss);
                 module.CancelReportLoss();
@@ -214,7 +214,7 @@ namespace Veltetra.ECard.Modules.Main
             {
                 return;
             }
-            this.DoButtonAction(this.btnImpUserInfo, () =>
+            this.DoButtonAction(this.btnDownloadTemplate, () =>
             {
                 var module = GetModule<IUserManageModule>(moduleType);
                 module.DownloadTemplate();
@@ -267,7 +267,7 @@ namespace Veltetra.ECard.Modules.Main
             {
                 return;
             }
-            this.DoButtonAction(this.btnImpUserInfo, () =>
+            this.DoButtonAction(this.btnUserInfoManage, () =>
             {
                 var module = GetModule<IUserManageModule>(moduleType);
                 module.Create();
