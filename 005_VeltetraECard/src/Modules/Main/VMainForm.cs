@@ -644,6 +644,7 @@ namespace Veltetra.ECard.Modules.Main
                         if (isNeedExit)
                         {
                             Application.Exit();
+                            break;
                         }
                     }
 
