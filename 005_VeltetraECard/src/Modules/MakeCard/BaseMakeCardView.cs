@@ -405,7 +405,7 @@ namespace Veltetra.ECard.Modules.MakeCard
             bool logSuccess = false;
             SerialCommandParseResult result = e.ActionResult as SerialCommandParseResult;
 
-            if (result.IsSuccess)
+            if (result != null && result.IsSuccess)
             {
                 try
                 {
@@ -425,7 +425,7 @@ namespace Veltetra.ECard.Modules.MakeCard
 
                 if (!CardReadWriteHelper.IsWriteableCard(this.cardInfo.CardType))
                 {
-                    mainModule.SetMenuEnable(ResourceKeys.V_Menu_IdentityMakeCard_WriteCard, false);
+                    mainModule.SetMenuEnable(ResourceKeys.V_Menu_NormalMakeCard_WriteCard, false);
                 }
             }
 
@@ -467,7 +467,7 @@ namespace Veltetra.ECard.Modules.MakeCard
 
             SerialCommandParseResult result = e.ActionResult as SerialCommandParseResult;
           
-            if (result.IsSuccess)
+            if (result != null && result.IsSuccess)
             {
                 if (this.cardAuthInfo != null)
                 {
