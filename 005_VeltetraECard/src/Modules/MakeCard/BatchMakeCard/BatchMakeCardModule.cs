@@ -72,6 +72,7 @@ namespace Veltetra.ECard.Modules.MakeCard.BatchMakeCard
                     LogHelper.LogError(e);
                 }
             });
+            _Initialiezed = true;
         }
 
         #endregion Init
