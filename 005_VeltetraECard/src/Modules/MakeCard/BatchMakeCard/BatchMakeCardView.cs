@@ -61,6 +61,11 @@ namespace Veltetra.ECard.Modules.MakeCard.BatchMakeCard
         /// </summary>
         private bool exitCurUserCycle;
 
+        /// <summary>
+        /// Whether the last write succeeded, set by OnCardReaderEndWrite before WriteCardData returns.
+        /// </summary>
+        private volatile bool lastWriteSuccess;
+
         public BatchMakeCardView(BaseAppContext appContext, IBatchMakeCardView formView)
             : base(appContext)
         {
@@ -550,10 +555,11 @@ namespace Veltetra.ECard.Modules.MakeCard.BatchMakeCard
             // The card id is stored as a hex string and is wrapped into the write data as bytes.
             var cardId = CardReadWriteHelper.HexStringToByteArray(this.cardContent.CardInfo.CardId);
             var writeData = cardData.Wrap(true, cardId);
+            this.lastWriteSuccess = false;
             var result2 = SensorController.Controller.WriteCardData(writeData);
             //写卡结果入日志
             this.AppContext.DataProxy.CardOperationProxy.LogMakeCardLog(this.cardContent, writeData, result2);
-            msg.IsSuccess = true;
+            msg.IsSuccess = this.lastWriteSuccess;
 
             return msg;
         }
@@ -734,6 +740,7 @@ namespace Veltetra.ECard.Modules.MakeCard.BatchMakeCard
             this.batchView.SetCardReaderAction(Resource.CardReaderState_Idle);
 
             var result = e.ActionResult as SerialCommandParseResult;
+            this.lastWriteSuccess = (result != null) && result.IsSuccess;
             // A blank card creates its authorization on the server, while any other card updates
             // it. Errors are only logged, so a failed commit does not disturb the reader event.
             if ((result != null) && result.IsSuccess)
