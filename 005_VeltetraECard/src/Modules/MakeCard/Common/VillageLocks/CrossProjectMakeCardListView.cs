@@ -397,7 +397,7 @@ namespace Veltetra.ECard.Modules.MakeCard.Common.VillageLocks
 
         private void DoSearch()
         {
-            string s = this.txtSearchLock.EditValue.ToString();
+            string s = Convert.ToString(this.txtSearchLock.EditValue);
             if (string.IsNullOrEmpty(s))
             {
                 return;
@@ -821,15 +821,15 @@ namespace Veltetra.ECard.Modules.MakeCard.Common.VillageLocks
 
         #region 选择已排的门禁数
         /// <summary>
-        /// Counts lock nodes one level below each project; project nodes themselves are not
-        /// counted.
+        /// Counts lock nodes one level below each project. In BindProject mode each project node
+        /// counts as one.
         /// </summary>
         private int GetSelectedCount()
         {
             int result = 0;
             foreach (TreeNode nodeItem in treeSelLocks.Nodes)
             {
-                result += nodeItem.Nodes.Count;
+                result += this.BindType == Models.BindType.BindProject ? 1 : nodeItem.Nodes.Count;
             }
             return result;
         }
