@@ -323,6 +323,8 @@ namespace DevExpress.XtraGrid.Views.Base
             finally { syncing--; }
         }
 
+        // This grid never sorts or groups, so a row handle is its data source index.
+        public int GetDataSourceRowIndex(int rowHandle) { return rowHandle; }
         public object GetRow(int rowHandle) { return rowHandle >= 0 && rowHandle < rows.Count ? rows[rowHandle] : null; }
         public object GetFocusedRow() { return GetRow(focusedRowHandle); }
         public int[] GetSelectedRows() { return focusedRowHandle >= 0 && focusedRowHandle < rows.Count ? new[] { focusedRowHandle } : new int[0]; }

@@ -263,8 +263,8 @@ namespace Veltetra.ECard.Modules.MakeCard.IdentityMakeCard
 
         private void OnFocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
         {
-            int focusedRowHandle = e.FocusedRowHandle;
-            // Row handles are used directly as list indexes. Negative handles or out-of-range
+            int focusedRowHandle = this.gridResidentsView.GetDataSourceRowIndex(e.FocusedRowHandle);
+            // Row handles are mapped to data source indexes. Negative indexes or out-of-range
             // values clear the choice, so GetMatchedUser returns null when no data row is focused.
             if ((focusedRowHandle >= 0) && (focusedRowHandle < this.nameMatchedUsers.Count))
             {
