@@ -46,6 +46,7 @@ namespace Veltetra.ECard.Modules.MakeCard.IdentityMakeCard
             // Sensors are bound only after View.Init. Every delegating member needs View to
             // implement IIdentityMakeCardView, or the call throws.
             this.Listen();
+            this._Initialiezed = true;
             // Both reader searches run on background tasks, so Init returns before either
             // finishes. Their exceptions are only logged and never reach the caller.
             Task.Factory.StartNew((System.Action)(() =>

@@ -181,7 +181,9 @@ namespace Veltetra.ECard.Modules.MakeCard.IdentityMakeCard
             view.Controls.Add(editView);
             // Only a saved edit returns Yes. The rematch then searches by name again so that the
             // new person can be chosen.
-            if (view.ShowDialog(AppContext.WorkForm) == DialogResult.Yes)
+            DialogResult result = view.ShowDialog(AppContext.WorkForm);
+            view.Dispose();
+            if (result == DialogResult.Yes)
             {
                 ReMatch();
             }
@@ -219,7 +221,9 @@ namespace Veltetra.ECard.Modules.MakeCard.IdentityMakeCard
                 }
             };
             view.Controls.Add(editView);
-            if (view.ShowDialog(AppContext.WorkForm) == DialogResult.Yes)
+            DialogResult result = view.ShowDialog(AppContext.WorkForm);
+            view.Dispose();
+            if (result == DialogResult.Yes)
             {
                 ReMatch();
             }
@@ -256,7 +260,9 @@ namespace Veltetra.ECard.Modules.MakeCard.IdentityMakeCard
                 }
             };
             view.Controls.Add(editView);
-            if (view.ShowDialog(AppContext.WorkForm) == DialogResult.Yes)
+            DialogResult result = view.ShowDialog(AppContext.WorkForm);
+            view.Dispose();
+            if (result == DialogResult.Yes)
             {
                 ReMatch();
             }
