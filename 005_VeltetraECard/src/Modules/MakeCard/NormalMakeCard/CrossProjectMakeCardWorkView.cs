@@ -342,7 +342,19 @@ namespace Veltetra.ECard.Modules.MakeCard.NormalMakeCard
             UserControl ctrlResult = null;
 
             int height = 0;
+            HouseCardUserInfo oldHousePanel = houseUserPanel as HouseCardUserInfo;
+            if (oldHousePanel != null)
+            {
+                oldHousePanel.SelectedUserChanged -= OnHousePanelSelectedUserChanged;
+            }
+            foreach (Control oldPanel in this.plUserInfo.Controls.Cast<Control>().ToList())
+            {
+                oldPanel.Dispose();
+            }
             this.plUserInfo.Controls.Clear();
+            houseUserPanel = null;
+            adminUserPanel = null;
+            tmpUserPanel = null;
             switch (BindType)
             {
                 case BindType.BindingUnit:
@@ -587,12 +599,13 @@ namespace Veltetra.ECard.Modules.MakeCard.NormalMakeCard
         public CardAuthViewData GetOldCardViewData()
         {
             object userInfo = null;
+            MakeCardPropertyData[] authLocks = new MakeCardPropertyData[0];
             if (baseAuthInfo != null)
             {
                 userInfo = baseAuthInfo.GetAuthUserInfo();
+                authLocks = JsonConvert.DeserializeObject<List<MakeCardPropertyData>>(baseAuthInfo.AuthLockIds).ToArray();
             }
 
-            MakeCardPropertyData[] authLocks = JsonConvert.DeserializeObject<List<MakeCardPropertyData>>(baseAuthInfo.AuthLockIds).ToArray();
             CardAuthViewData viewData = new CardAuthViewData()
             {
                 CardInfo = CardInfo,
@@ -601,8 +614,11 @@ namespace Veltetra.ECard.Modules.MakeCard.NormalMakeCard
                 AuthLocks = authLocks,
                 BindType = BindType
             };
-            viewData.AuthStart = DateTime.Parse(baseAuthInfo.AuthStart);
-            viewData.AuthEnd = DateTime.Parse(baseAuthInfo.AuthEnd);
+            if (baseAuthInfo != null)
+            {
+                viewData.AuthStart = DateTime.Parse(baseAuthInfo.AuthStart);
+                viewData.AuthEnd = DateTime.Parse(baseAuthInfo.AuthEnd);
+            }
             return viewData;
         }
 
