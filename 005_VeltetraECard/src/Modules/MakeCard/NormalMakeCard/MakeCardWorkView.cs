@@ -219,7 +219,12 @@ namespace Veltetra.ECard.Modules.MakeCard.NormalMakeCard
         {
             UserControl userControl = null;
             int height = 0;
+            for (int i = this.plUserInfo.Controls.Count - 1; i >= 0; i--)
+                this.plUserInfo.Controls[i].Dispose();
             this.plUserInfo.Controls.Clear();
+            this.houseUserPanel = null;
+            this.adminUserPanel = null;
+            this.tmpUserPanel = null;
             switch (BindType)
             {
                 // 住户卡
