@@ -48,6 +48,7 @@ namespace Veltetra.ECard.Modules.MakeCard.NormalMakeCard
         {
             this.CreateView();
             this.View.Init();
+            this._Initialiezed = true;
 
             System.Threading.Tasks.Task.Factory.StartNew(() =>
             {
