@@ -155,9 +155,9 @@ namespace Veltetra.ECard.Modules.MakeCard.NormalMakeCard
 
             var parseResult = e.ActionResult as SerialCommandParseResult;
 
-            // A card-number-only read stops here, so the write menu stays as it was and the stored
+            // A failed or card-number-only read stops here, so the write menu stays as it was and the stored
             // card state is kept.
-            if (parseResult.SerialCommandResultType == SerialCommandResultType.ReadCardNo)
+            if (parseResult == null || parseResult.SerialCommandResultType == SerialCommandResultType.ReadCardNo)
             {
                 return;
             }
@@ -415,9 +415,8 @@ namespace Veltetra.ECard.Modules.MakeCard.NormalMakeCard
             }
             catch (NullReferenceException exp)
             {
-                // A null reference is only logged, with no dialog, for example when the content
-                // has no TmpUserInfo.
                 LogHelper.LogError(exp);
+                PopupWindowsHelper.ShowMessageDialog(this.AppContext.WorkForm, exp.Message, MessageTitle.Error);
             }
             catch (Exception exp)
             {

@@ -281,7 +281,7 @@ namespace Veltetra.ECard.Modules.MakeCard.NormalMakeCard
         /// </summary>
         protected override void OnCardReaderBeginWrite(SensorActionEventArgs<ICardReader> e)
         {
-            base.OnCardReaderBeginRead(e);
+            base.OnCardReaderBeginWrite(e);
             var mainModule = AppContext.MainModule;
             mainModule.SetStatusBarItemText(ResourceKeys.V_Status_CardReaderAction, Resource.CardReaderState_Writing);
         }
@@ -473,6 +473,7 @@ namespace Veltetra.ECard.Modules.MakeCard.NormalMakeCard
             catch (NullReferenceException ex)
             {
                 LogHelper.LogError(ex);
+                PopupWindowsHelper.ShowMessageDialog(AppContext.WorkForm, ex.Message, MessageTitle.Error);
             }
             catch (Exception ex)
             {
