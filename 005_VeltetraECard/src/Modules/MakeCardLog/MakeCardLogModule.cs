@@ -41,6 +41,7 @@ namespace Veltetra.ECard.Modules.MakeCardLog
             IMakeCardLog view = this.View as IMakeCardLog;
 
             view.Init();
+            _Initialiezed = true;
         }
 
         public void UnLoad()
