@@ -113,8 +113,9 @@ namespace Veltetra.ECard.Modules.SystemManage
         /// </summary>
         public void LoginUserInfo() {
             // Modal over the work form, so this call returns only after the dialog closes.
-            var info = new VillageinfoView(AppContext) { StartPosition = FormStartPosition.CenterParent };
-            info.ShowDialog(AppContext.WorkForm);
+            using (var info = new VillageinfoView(AppContext) { StartPosition = FormStartPosition.CenterParent }) {
+                info.ShowDialog(AppContext.WorkForm);
+            }
         }
 
         /// <summary>
