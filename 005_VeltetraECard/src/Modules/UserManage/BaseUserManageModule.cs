@@ -163,6 +163,7 @@ namespace Veltetra.ECard.Modules.UserManage
             pro.StartInfo.FileName = "explorer";
             pro.StartInfo.Arguments = "/select,\"" + filePath + "\"";
             pro.Start();
+            pro.Dispose();
         }
     }
 }
