@@ -106,7 +106,9 @@ namespace Veltetra.ECard.Modules.UserManage.Company
             f.Controls.Add(v);
             // Only a Yes result reloads the grid; OK, Cancel or closing the window leaves the
             // current data as it is.
-            if (f.ShowDialog(this.AppContext.WorkForm) == System.Windows.Forms.DialogResult.Yes)
+            System.Windows.Forms.DialogResult result = f.ShowDialog(this.AppContext.WorkForm);
+            f.Dispose();
+            if (result == System.Windows.Forms.DialogResult.Yes)
             {
                 //当编辑用户信息后重新加载GridView数据
                 var common = this.View as IUserManageView;

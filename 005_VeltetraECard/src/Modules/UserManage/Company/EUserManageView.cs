@@ -305,7 +305,9 @@ namespace Veltetra.ECard.Modules.UserManage.Company
                 }
             };
             parent.Controls.Add(view);
-            return parent.ShowDialog(AppContext.WorkForm) == DialogResult.Yes;
+            DialogResult result = parent.ShowDialog(AppContext.WorkForm);
+            parent.Dispose();
+            return result == DialogResult.Yes;
         }
 
         #endregion
