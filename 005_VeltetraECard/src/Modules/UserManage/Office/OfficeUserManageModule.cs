@@ -115,6 +115,7 @@ namespace Veltetra.ECard.Modules.UserManage.Office
                 var common = this.View as IUserManageView;
                 common.Reload();
             }
+            f.Dispose();
         }
         #endregion
     }
