@@ -62,6 +62,7 @@ namespace Veltetra.ECard.Modules.UserManage.Office
             // The hidden-selection style is cleared first so a view reused after batch mode does
             // not keep it in another mode.
             GridHelper.ResetHideSelectionRowStyle(gridResidentsView);
+            gridResidents.Enabled = true;
             switch (workMode)
             {
                 // In batch mode the grid takes no mouse input. The focused row is moved only
@@ -324,7 +325,9 @@ namespace Veltetra.ECard.Modules.UserManage.Office
                     }
                 };
             parent.Controls.Add(view);
-            if (parent.ShowDialog(AppContext.WorkForm) == DialogResult.Yes)
+            DialogResult result = parent.ShowDialog(AppContext.WorkForm);
+            parent.Dispose();
+            if (result == DialogResult.Yes)
             {
                 // Reload returns to page 1, so a newly added employee is looked for from the start
                 // of the list.
@@ -371,7 +374,9 @@ namespace Veltetra.ECard.Modules.UserManage.Office
                     }
                 };
             parent.Controls.Add(view);
-            if (parent.ShowDialog(AppContext.WorkForm) == DialogResult.Yes)
+            DialogResult result = parent.ShowDialog(AppContext.WorkForm);
+            parent.Dispose();
+            if (result == DialogResult.Yes)
             {
                 Reload();
             }
@@ -420,7 +425,9 @@ namespace Veltetra.ECard.Modules.UserManage.Office
                     }
                 };
             parent.Controls.Add(view);
-            if (parent.ShowDialog(AppContext.WorkForm) == DialogResult.Yes)
+            DialogResult result = parent.ShowDialog(AppContext.WorkForm);
+            parent.Dispose();
+            if (result == DialogResult.Yes)
             {
                 // Unlike Reload, this keeps the current page, so the edited row is searched for
                 // where it was.
