@@ -73,7 +73,7 @@ namespace Veltetra.ECard.Modules.MakeCard
         public bool ValidateCardAuthInfo()
         {
             string message = null;
-            if (BindType != BindType.UserCard && !Regex.IsMatch(txtPhoneNo.Text.Trim(), @"^[1,1]{1}[3,4,5,6,7,8,9]{1}[0-9]{1}\d{8}$"))
+            if (BindType != BindType.UserCard && !Regex.IsMatch(txtPhoneNo.Text.Trim(), @"^[1]{1}[3456789]{1}[0-9]{1}\d{8}$"))
                 message = "请输入正确的手机号码！";
             else if (validityView.AuthTimeSpan <= TimeSpan.Zero)
                 message = "请设置正确的有效期！";

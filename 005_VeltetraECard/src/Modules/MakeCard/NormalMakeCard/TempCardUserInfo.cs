@@ -78,7 +78,7 @@ namespace Veltetra.ECard.Modules.MakeCard.NormalMakeCard
                 message = "错误的姓名！";
                 return false;
             }
-            if (!Regex.IsMatch(txtPhoneNo.Text.Trim(), @"^[1,1]{1}[3,4,5,6,7,8,9]{1}[0-9]{1}\d{8}$"))
+            if (!Regex.IsMatch(txtPhoneNo.Text.Trim(), @"^[1]{1}[3456789]{1}[0-9]{1}\d{8}$"))
             {
                 message = "请输入正确的手机号码！";
                 return false;

@@ -91,7 +91,7 @@ namespace Veltetra.ECard.Modules.UserManage.Company
             string phone = txtPhone.Text.Trim();
             if (phone.Length <= 0)
                 return "未填【联系电话】！";
-            if (!Regex.IsMatch(phone, @"^[1,1]{1}[3,4,5,6,7,8,9]{1}[0-9]{1}\d{8}$"))
+            if (!Regex.IsMatch(phone, @"^[1]{1}[3456789]{1}[0-9]{1}\d{8}$"))
                 return "错误的【联系电话】！";
 
             string identityNo = txtIdentityNo.Text.Trim();

@@ -132,6 +132,7 @@ namespace Veltetra.ECard.Modules.UserManage.Company
                         }
 
                     }
+                    openFileDialog1.Dispose();
 
                 }
 
@@ -164,9 +165,12 @@ namespace Veltetra.ECard.Modules.UserManage.Company
 
         private void ValidateAllData(List<EmployeesImportView> allUsers)
         {
-            // With no rows, the label, both buttons and validFilePath keep their earlier state.
+            // With no rows, the checked file path is cleared and import disabled; the label keeps
+            // its earlier state.
             if(allUsers == null || allUsers.Count <= 0)
             {
+                validFilePath = "";
+                btnImports.Enabled = false;
                 return;
             }
             bool finalResult = false;
@@ -286,7 +290,7 @@ namespace Veltetra.ECard.Modules.UserManage.Company
             }
             // Eleven characters: a leading 1, a second digit from 3 to 9, then nine digits. For
             // example, 13812345678 passes, while 12812345678 and 1381234567 fail.
-            bool phoneResult = System.Text.RegularExpressions.Regex.IsMatch(userinfo.ContactPhoneNum, "^[1,1]{1}[3,4,5,6,7,8,9]{1}[0-9]{1}\\d{8}$");
+            bool phoneResult = System.Text.RegularExpressions.Regex.IsMatch(userinfo.ContactPhoneNum, "^[1]{1}[3456789]{1}[0-9]{1}\\d{8}$");
             if (!phoneResult)
             {
                 colIndex = 3;

@@ -110,6 +110,7 @@ namespace Veltetra.ECard.Modules.UserManage.Office
                             btnValidate.Enabled = true;
                         }
                     }
+                    op.Dispose();
 
                 }
                 else if (e.Button.Kind == DevExpress.XtraEditors.Controls.ButtonPredefines.Delete)
@@ -140,13 +141,15 @@ namespace Veltetra.ECard.Modules.UserManage.Office
 
         /// <summary>
         /// Checks all loaded rows. Only when every row passes does it write a checked copy of the
-        /// source file and enable import. An empty or null list returns at once and leaves the
-        /// label and buttons unchanged.
+        /// source file and enable import. An empty or null list clears the checked file path,
+        /// disables import and returns, leaving the label unchanged.
         /// </summary>
         private void ValidateAllData(List<OfficeImportView> allUsers)
         {
             if (allUsers == null || allUsers.Count() <= 0)
             {
+                this.validFilePath = "";
+                btnImports.Enabled = false;
                 return;
             }
 
@@ -301,7 +304,7 @@ namespace Veltetra.ECard.Modules.UserManage.Office
                 colIndex = 6;
                 return "未填【联系电话】！";
             }
-            Boolean phone = Regex.IsMatch(userinfo.ContactPhoneNum, @"^[1,1]{1}[3,4,5,6,7,8,9]{1}[0-9]{1}\d{8}$");
+            Boolean phone = Regex.IsMatch(userinfo.ContactPhoneNum, @"^[1]{1}[3456789]{1}[0-9]{1}\d{8}$");
             if (!phone)
             {
                 colIndex = 6;

@@ -92,9 +92,12 @@ namespace Veltetra.ECard.Modules.UserManage.Village
                     o.FileName = "";
                     o.Filter = " Excel文件|*.xls";
                     o.Title = "浏览";
-                    if (o.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                    System.Windows.Forms.DialogResult dlgResult = o.ShowDialog();
+                    string selectedFileName = o.FileName;
+                    o.Dispose();
+                    if (dlgResult == System.Windows.Forms.DialogResult.OK)
                     {
-                        filePath = o.FileName;
+                        filePath = selectedFileName;
                         this.btnFileFinder.Text = filePath;
 
                         if (File.Exists(filePath))
@@ -134,10 +137,12 @@ namespace Veltetra.ECard.Modules.UserManage.Village
 
         void ValidateAllData(List<HouseholdsInfoListView> allUsers)
         {
-            // An empty or null list returns before touching the label or the import button, so
-            // both keep their previous state.
+            // An empty or null list clears the checked file path and disables the import button
+            // before returning; the label keeps its previous state.
             if (allUsers == null || allUsers.Count <= 0)
             {
+                validFilePath = "";
+                this.btnImports.Enabled = false;
                 return;
             }
 
@@ -335,7 +340,7 @@ namespace Veltetra.ECard.Modules.UserManage.Village
             }
             // Expects an 11-character number starting with 1 and then a digit from 3 to 9, e.g.
             // 13812345678.
-            bool result4 = Regex.IsMatch(userinfo.ContactPhoneNum, @"^[1,1]{1}[3,4,5,6,7,8,9]{1}[0-9]{1}\d{8}$");
+            bool result4 = Regex.IsMatch(userinfo.ContactPhoneNum, @"^[1]{1}[3456789]{1}[0-9]{1}\d{8}$");
             if (!result4)
             {
                 colIndex = 6;
