@@ -54,6 +54,7 @@ namespace Veltetra.ECard.Modules.UserManage.Company
         {
             workMode = mode;
             GridHelper.ResetHideSelectionRowStyle(gridEmployeesView);
+            gridEmployees.Enabled = true;
             if (workMode == UserControlMode.BatchMakeCard)
             {
                 gridEmployees.Enabled = false;
@@ -199,13 +200,14 @@ namespace Veltetra.ECard.Modules.UserManage.Company
             }
             if (this.CurUser != null)
             {
+                MakeCardUserInfo selectedUser = CurUser;
                 if (UserControlMode.Manager == workMode)
                 {
                     EditUser();
                 }
                 if (EnsureUserSelected != null)
                 {
-                    EnsureUserSelected(this, new EnsureUserSelectedEventArgs(CurUser));
+                    EnsureUserSelected(this, new EnsureUserSelectedEventArgs(selectedUser));
                 }
             }
         }

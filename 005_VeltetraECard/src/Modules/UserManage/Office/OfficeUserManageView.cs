@@ -229,6 +229,7 @@ namespace Veltetra.ECard.Modules.UserManage.Office
                 }
                 if (this.CurUser != null)
                 {
+                    MakeCardUserInfo selectedUser = CurUser;
                     // EditUser shows a modal dialog, so in Manager mode EnsureUserSelected is
                     // raised only after that dialog closes.
                     if (UserControlMode.Manager == workMode)
@@ -237,7 +238,7 @@ namespace Veltetra.ECard.Modules.UserManage.Office
                     }
                     if (EnsureUserSelected != null)
                     {
-                        EnsureUserSelectedEventArgs selectedArgs = new EnsureUserSelectedEventArgs(CurUser);
+                        EnsureUserSelectedEventArgs selectedArgs = new EnsureUserSelectedEventArgs(selectedUser);
                         EnsureUserSelected(this, selectedArgs);
                     }
                 }

@@ -67,6 +67,7 @@ namespace Veltetra.ECard.Modules.UserManage.Village
             // The hidden-selection style is cleared first so leaving BatchMakeCard mode does not
             // keep it.
             GridHelper.ResetHideSelectionRowStyle(gridResidentsView);
+            gridResidents.Enabled = true;
             switch (workMode)
             {   
                 case UserControlMode.BatchMakeCard:
@@ -234,6 +235,7 @@ namespace Veltetra.ECard.Modules.UserManage.Village
 
                 if (CurUser != null)
                 {
+                    MakeCardUserInfo selectedUser = CurUser;
                     // EditUser shows a modal dialog, so EnsureUserSelected is raised only after
                     // that dialog closes.
                     if (UserControlMode.Manager == workMode)  // 管理模式下弹出操作功能
@@ -242,7 +244,7 @@ namespace Veltetra.ECard.Modules.UserManage.Village
                     }
                     if (EnsureUserSelected != null)               // 派发选定事件
                     {
-                        EnsureUserSelectedEventArgs args = new EnsureUserSelectedEventArgs(CurUser);
+                        EnsureUserSelectedEventArgs args = new EnsureUserSelectedEventArgs(selectedUser);
                         EnsureUserSelected(this, args);
                     }
                 }
@@ -328,7 +330,9 @@ namespace Veltetra.ECard.Modules.UserManage.Village
                 };
             container.Controls.Add(userEdit);
             // After an addition the list goes back to page 1 and keeps the current filters.
-            if (container.ShowDialog(this.AppContext.WorkForm) == DialogResult.Yes)
+            DialogResult result = container.ShowDialog(this.AppContext.WorkForm);
+            container.Dispose();
+            if (result == DialogResult.Yes)
                 Reload();
         }
 
@@ -366,7 +370,9 @@ namespace Veltetra.ECard.Modules.UserManage.Village
                     container.DialogResult = DialogResult.No;
             };
             container.Controls.Add(userEdit);
-            if (container.ShowDialog(this.AppContext.WorkForm) == DialogResult.Yes)
+            DialogResult result = container.ShowDialog(this.AppContext.WorkForm);
+            container.Dispose();
+            if (result == DialogResult.Yes)
                 Reload();
         }
 
@@ -413,7 +419,9 @@ namespace Veltetra.ECard.Modules.UserManage.Village
                     container.DialogResult = DialogResult.No;
             };
             container.Controls.Add(userEdit);
-            if (container.ShowDialog(this.AppContext.WorkForm) == DialogResult.Yes)
+            DialogResult result = container.ShowDialog(this.AppContext.WorkForm);
+            container.Dispose();
+            if (result == DialogResult.Yes)
                 this.FindPageUser();
         }
 
