@@ -124,6 +124,7 @@ namespace Veltetra.ECard.Modules.UserManage.Village
                 var userManageView = View as IUserManageView;
                 userManageView.Reload();
             }
+            frm.Dispose();
         }
         
     }
