@@ -95,8 +95,9 @@ namespace Veltetra.ECard.Modules.Utilitiy
                 }
                 else
                 {
-                     // In this branch VillagePropertyInfo is left unset.
+                     // In this branch VillagePropertyInfo is the current village's info.
                      v = _appContext.VillageInfo;
+                     cache.VillagePropertyInfo = v;
                 }
 
                 if (v == null)
