@@ -93,5 +93,17 @@ namespace Veltetra.ECard.Tests
             Assert.Equal("/UserCard/BatchSyncHouseHolds", served.Result[0]);
             Assert.True(response.IsSuccess, response.Message);
         }
+
+        [Fact]
+        public void AnHttpsCloudAddressKeepsItsScheme()
+        {
+            var network = new ClientNetworkConfig { NetworkType = NetworkType.Cloud, CloudApiUri = "https://127.0.0.1:1" };
+            Assert.Equal("https://127.0.0.1:1/", network.GetFullApiPath());
+
+            ApiRequestHelper.InitApiRootUri(Context(null), "http://127.0.0.1:1/", network.CloudApiUri);
+            var response = ApiRequestHelper.InnerRequest("BatchSyncHouseHolds", HttpRequestType.Post, new Dictionary<string, object>());
+
+            Assert.Equal("https://127.0.0.1:1/UserCard/BatchSyncHouseHolds", response.Location);
+        }
     }
 }

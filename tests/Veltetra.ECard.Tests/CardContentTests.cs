@@ -3,6 +3,7 @@ using System.Linq;
 using Veltetra.ECard.App;
 using Veltetra.ECard.CardContentBridge;
 using Veltetra.ECard.ComPorts;
+using Veltetra.ECard.HAL;
 using Veltetra.ECard.Helpers;
 using Veltetra.ECard.Models;
 using Veltetra.ECard.Utilitiy;
@@ -105,6 +106,25 @@ namespace Veltetra.ECard.Tests
             Assert.NotEqual(plain.Skip(5).Take(64), reply.Skip(12).Take(64));
             Assert.Equal(plain.Skip(69).Take(25), reply.Skip(76).Take(25));
             Assert.Equal(plain.Skip(5).Take(64), VeltetraLockSecurityHelper.DecryptCycle(reply.Skip(12).Take(64).ToArray(), Uid));
+        }
+
+        [Fact]
+        public void AnInstallCardWithoutLocksIsBuilt()
+        {
+            var viewData = ViewData(BindType.F_Lock);
+            viewData.AuthLocks = new MakeCardPropertyData[0];
+
+            Assert.IsType<InstallCardContent>(Bridge().CreateCardContent(viewData));
+        }
+
+        [Fact]
+        public void ItemsEndingAtTheFrameEndOrHoldingFewerBytesAreWritten()
+        {
+            var frame = new byte[4];
+
+            Assert.True(new DataItem("Code", 2, 2, (ushort)0x1234).Print(new DataFrameBuffer(frame)));
+            Assert.True(new DataItem("Flag", 0, 2, (byte)5).Print(new DataFrameBuffer(frame)));
+            Assert.Equal(new byte[] { 0x05, 0x00, 0x34, 0x12 }, frame);
         }
 
         [Fact]

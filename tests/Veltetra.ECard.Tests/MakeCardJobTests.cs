@@ -120,6 +120,12 @@ namespace Veltetra.ECard.Tests
         }
 
         [Fact]
+        public void AVillageLoginListsTheVillagesLocks()
+        {
+            Assert.NotEmpty(VillagePropertyDataHelper.GetCacheData().LockPropertyForList);
+        }
+
+        [Fact]
         public void MonitoringSeesACardPutOnTheReader()
         {
             var uid = NewUid();

@@ -100,9 +100,9 @@ namespace Veltetra.ECard.Tests
         }
 
         /// <summary>
-        /// Serves one appcast holding the given version on a free local port.
+        /// Serves one appcast holding the given versions, in this order, on a free local port.
         /// </summary>
-        static string ServeAppcast(string version)
+        static string ServeAppcast(params string[] versions)
         {
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
@@ -114,8 +114,8 @@ namespace Veltetra.ECard.Tests
             Task.Run(() =>
             {
                 var c = listener.GetContext();
-                var bytes = Encoding.UTF8.GetBytes("<rss xmlns:sparkle=\"http://www.andymatuschak.org/xml-namespaces/sparkle\"><channel><item>" +
-                    "<enclosure url=\"http://127.0.0.1/setup.exe\" sparkle:version=\"" + version + "\" /></item></channel></rss>");
+                var bytes = Encoding.UTF8.GetBytes("<rss xmlns:sparkle=\"http://www.andymatuschak.org/xml-namespaces/sparkle\"><channel>" + string.Concat(Array.ConvertAll(versions, version =>
+                    "<item><enclosure url=\"http://127.0.0.1/setup.exe\" sparkle:version=\"" + version + "\" /></item>")) + "</channel></rss>");
                 c.Response.ContentLength64 = bytes.Length;
                 c.Response.KeepAlive = false;
                 c.Response.OutputStream.Write(bytes, 0, bytes.Length);
@@ -135,6 +135,8 @@ namespace Veltetra.ECard.Tests
 
             Assert.True(new SparkleClientUpgrade(ServeAppcast(newer), c.AppName, c.InstallVersion, c.CheckAssembly).NeedUpgrade());
             Assert.False(new SparkleClientUpgrade(ServeAppcast(c.InstallVersion), c.AppName, c.InstallVersion, c.CheckAssembly).NeedUpgrade());
+            // Appcasts list the newest version first.
+            Assert.True(new SparkleClientUpgrade(ServeAppcast(newer, c.InstallVersion), c.AppName, c.InstallVersion, c.CheckAssembly).NeedUpgrade());
             // The stand-in serves the installed version at both editions' addresses (SmartCity: upgradeUrl, Village: its own route).
             Assert.False(new SparkleClientUpgrade(c.UpgradeUrl, c.AppName, c.InstallVersion, c.CheckAssembly).NeedUpgrade());
             Assert.False(new SparkleClientUpgrade(ctx.Network.CloudApiUri + "ClientUpgrade/CheckVillageUpgradeConfig", c.AppName, c.InstallVersion, c.CheckAssembly).NeedUpgrade());

@@ -165,6 +165,8 @@ namespace Veltetra.ECard.Tests
             Pick(view, Sheet(titles, good, new[] { "2栋", "1", "101", "导入乙", "女", "户主", "1365" }));
             Assert.Equal("错误的【联系电话】！", StandIn.F<LabelControl>(view, "lblErrorInfo").Text);
             Assert.False(StandIn.F<SimpleButton>(view, "btnImports").Enabled);
+            Pick(view, Sheet(titles, good, new[] { "2栋", "1", "101", "导入乙", "女", "户主", ",3" + p2.Substring(2) }));
+            Assert.Equal("错误的【联系电话】！", StandIn.F<LabelControl>(view, "lblErrorInfo").Text);
 
             Pick(view, Sheet(titles, good, new[] { "2栋", "1", "101", "导入乙", "女", "户主", p2 }));
             Assert.Equal("通过检查！", StandIn.F<LabelControl>(view, "lblErrorInfo").Text);
