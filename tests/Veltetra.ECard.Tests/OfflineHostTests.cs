@@ -31,7 +31,7 @@ namespace Veltetra.ECard.Tests
         {
             var ctx = new TestAppContext();
             ctx.Init();
-            ctx.Config.BaseDir = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../001_VeltetraECard/bin/Debug/net48/"));
+            ctx.Config.BaseDir = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../VeltetraECard/bin/Debug/net48/"));
             ctx.VillageInfo = new VillagePropertyData { VillageId = VillageId, Type = 0 };
             ctx.CurUser = new LoginUser { UserId = "test-offline-host" };
             return ctx;
