@@ -90,14 +90,14 @@ namespace Veltetra.ECard.Modules.Login.Village
 
         public void ShowLogin()
         {
-            FormCommonLogin formCommonLogin = (FormCommonLogin)null;
+            FormCommonLogin formCommonLogin = null;
             if (formCommonLogin == null)
                 formCommonLogin = new FormCommonLogin(this.AppContext);
             try
             {
                 // Re-shows the login dialog while the user confirms with Yes but no community can
                 // be settled; any other result ends the loop.
-                while (DialogResult.Yes == ((Form)formCommonLogin).ShowDialog() && !this.EnsureVillageInfo())
+                while (DialogResult.Yes == formCommonLogin.ShowDialog() && !this.EnsureVillageInfo())
                     ;
             }
             catch (Exception ex)
@@ -105,11 +105,11 @@ namespace Veltetra.ECard.Modules.Login.Village
                 // Any failure during login is logged and reported as fatal; the method itself
                 // returns normally afterwards.
                 LogHelper.LogError(ex);
-                int num = (int)XtraMessageBox.Show("启动程序发生致命错误，即将退出！", "错误");
+                XtraMessageBox.Show("启动程序发生致命错误，即将退出！", "错误");
             }
             finally
             {
-                ((Form)formCommonLogin).Dispose();
+                formCommonLogin.Dispose();
             }
         }
 
@@ -134,7 +134,7 @@ namespace Veltetra.ECard.Modules.Login.Village
             {
                 if (villageList == null || villageList.Count <= 0)
                 {
-                    int num = (int)XtraMessageBox.Show("小区信息异常，请重新登陆！", "错误");
+                    XtraMessageBox.Show("小区信息异常，请重新登陆！", "错误");
                     return false;
                 }
                 if (villageList.Count == 1)
@@ -144,7 +144,7 @@ namespace Veltetra.ECard.Modules.Login.Village
                     VillagePropertyData openVillageInfo = this.AppContext.DataProxy.VillageInfoProxy.GetOpenVillageInfo(this.AppContext.CurUser.UserId, openUserProjectInfo.ProjectId, out msg);
                     if (openVillageInfo == null)
                     {
-                        int num = (int)XtraMessageBox.Show(msg, "错误");
+                        XtraMessageBox.Show(msg, "错误");
                         return false;
                     }
                     this.AppContext.VillageInfo = openVillageInfo;
@@ -156,7 +156,7 @@ namespace Veltetra.ECard.Modules.Login.Village
                     return this.AppContext.VillageInfo != null;
                 return true;
             }
-            int num1 = (int)XtraMessageBox.Show("小区信息异常，请重新登陆！", "错误");
+            XtraMessageBox.Show("小区信息异常，请重新登陆！", "错误");
             return false;
         }
 
@@ -166,18 +166,18 @@ namespace Veltetra.ECard.Modules.Login.Village
         /// </summary>
         private bool ShowOpenVillages()
         {
-            SwitchVillagesView switchVillagesView = (SwitchVillagesView)null;
+            SwitchVillagesView switchVillagesView = null;
             try
             {
                 switchVillagesView = new SwitchVillagesView(this.AppContext);
-                if (((Form)switchVillagesView).ShowDialog() == DialogResult.Yes)
+                if (switchVillagesView.ShowDialog() == DialogResult.Yes)
                 {
                     OpenUserProjectInfo selectVillage = switchVillagesView.SelectVillage;
                     string msg = "";
                     VillagePropertyData openVillageInfo = this.AppContext.DataProxy.VillageInfoProxy.GetOpenVillageInfo(this.AppContext.CurUser.UserId, selectVillage.ProjectId, out msg);
                     if (openVillageInfo == null)
                     {
-                        int num = (int)XtraMessageBox.Show(msg, "错误");
+                        XtraMessageBox.Show(msg, "错误");
                         return this.ShowOpenVillages();
                     }
                     this.AppContext.VillageInfo = openVillageInfo;
@@ -194,7 +194,7 @@ namespace Veltetra.ECard.Modules.Login.Village
             finally
             {
                 if (switchVillagesView != null)
-                    ((Form)switchVillagesView).Dispose();
+                    switchVillagesView.Dispose();
             }
         }
     }
