@@ -146,16 +146,16 @@ namespace Veltetra.ECard
             {
                 return 0;
             }
-            int num = this.RecordCount / this.PageSize;
+            int count = this.RecordCount / this.PageSize;
             if (this.RecordCount % this.PageSize == 0)
             {
-                num = this.RecordCount / this.PageSize;
+                count = this.RecordCount / this.PageSize;
             }
             else
             {
-                num = this.RecordCount / this.PageSize + 1;
+                count = this.RecordCount / this.PageSize + 1;
             }
-            return num;
+            return count;
         }
 
         public bool SummaryInfoVisible
@@ -196,18 +196,18 @@ namespace Veltetra.ECard
 
         private void btnGoto_ItemClick(object sender, EventArgs e)
         {
-            int num = 0;
+            int page = 0;
             // An empty edit value becomes an empty string, so TryParse fails and the click does
             // nothing. The edit mask allows only 1 to 999.
-            if (int.TryParse(Convert.ToString(this.txtPageGo.EditValue).Trim(), out num))
+            if (int.TryParse(Convert.ToString(this.txtPageGo.EditValue).Trim(), out page))
             {
                 // Out-of-range pages show the allowed range and leave PageIndex unchanged.
-                if (num <= 0 || num > this.PageCount)
+                if (page <= 0 || page > this.PageCount)
                 {
                     XtraMessageBox.Show(this, string.Format("输入范围【{0}】-【{1}】", 1, this.PageCount));
                     return;
                 }
-                this.PageIndex = num;
+                this.PageIndex = page;
                 this.DrawControl(true);
             }
         }

@@ -60,35 +60,35 @@ namespace Veltetra.ECard.Modules.Login.Common
                     break;
                 case NetworkType.IntranetLAN:
                     {
-                        string str = "^[a-zA-Z0-9][-a-zA-Z0-9]{0,62}(\\.[a-zA-Z0-9][-a-zA-Z0-9]{0,62})+$";
-                        string text = this.txtServer.Text.Trim();
-                        if (string.IsNullOrEmpty(text) || text.Length <= 0)
+                        string hostPattern = "^[a-zA-Z0-9][-a-zA-Z0-9]{0,62}(\\.[a-zA-Z0-9][-a-zA-Z0-9]{0,62})+$";
+                        string server = this.txtServer.Text.Trim();
+                        if (string.IsNullOrEmpty(server) || server.Length <= 0)
                         {
                             PopupWindowsHelper.ShowMessageDialog(this, "必须输入Ip或域名！", MessageTitle.Error);
                             return;
                         }
-                        Regex regex = new Regex(str);
-                        if (!regex.IsMatch(text))
+                        Regex regex = new Regex(hostPattern);
+                        if (!regex.IsMatch(server))
                         {
                             PopupWindowsHelper.ShowMessageDialog(this, "无效的Ip或域名！", MessageTitle.Error);
                             return;
                         }
-                        string text2 = this.txtPort.Text.Trim();
-                        if (string.IsNullOrEmpty(text2) || text2.Length <= 0)
+                        string portText = this.txtPort.Text.Trim();
+                        if (string.IsNullOrEmpty(portText) || portText.Length <= 0)
                         {
                             this.networkInfo.ClientApiPort = 80;
                         }
                         else
                         {
                             int port;
-                            if (!int.TryParse(text2, out port))
+                            if (!int.TryParse(portText, out port))
                             {
                                 PopupWindowsHelper.ShowMessageDialog(this, "无效的端口！", MessageTitle.Error);
                                 return;
                             }
                             this.networkInfo.ClientApiPort = port;
                         }
-                        this.networkInfo.ClientApiUri = text;
+                        this.networkInfo.ClientApiUri = server;
                     }
                     break;
             }
@@ -105,15 +105,15 @@ namespace Veltetra.ECard.Modules.Login.Common
 
         private void TestIntranet()
         {
-            string str = this.txtServer.Text.Trim();
-            str = str.Replace("http://", "").Replace("https://", "").TrimEnd(new char[] { '/' });
+            string server = this.txtServer.Text.Trim();
+            server = server.Replace("http://", "").Replace("https://", "").TrimEnd(new char[] { '/' });
 
-            bool flag = EnviromentCheck.PingIpOrDomainName(str);
-            string message = flag ? "连接服务器成功！" : "连接服务器失败！";
+            bool reachable = EnviromentCheck.PingIpOrDomainName(server);
+            string message = reachable ? "连接服务器成功！" : "连接服务器失败！";
 
             PopupWindowsHelper.ShowMessageDialog(this, message, MessageTitle.Normal);
             // Set on every test, whether or not the settings are saved afterwards.
-            this.networkInfo.TestPassed = flag;
+            this.networkInfo.TestPassed = reachable;
         }
 
         private void chkManual_CheckedChanged(object sender, EventArgs e)
