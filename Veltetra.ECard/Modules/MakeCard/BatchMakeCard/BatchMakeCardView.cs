@@ -556,9 +556,9 @@ namespace Veltetra.ECard.Modules.MakeCard.BatchMakeCard
             var cardId = CardReadWriteHelper.HexStringToByteArray(this.cardContent.CardInfo.CardId);
             var writeData = cardData.Wrap(true, cardId);
             this.lastWriteSuccess = false;
-            var result2 = SensorController.Controller.WriteCardData(writeData);
+            var spentTime = SensorController.Controller.WriteCardData(writeData);
             //写卡结果入日志
-            this.AppContext.DataProxy.CardOperationProxy.LogMakeCardLog(this.cardContent, writeData, result2);
+            this.AppContext.DataProxy.CardOperationProxy.LogMakeCardLog(this.cardContent, writeData, spentTime);
             msg.IsSuccess = this.lastWriteSuccess;
 
             return msg;

@@ -651,15 +651,15 @@ namespace Veltetra.ECard.Modules.MakeCard.IdentityMakeCard
 
                     byte[] cardData = writeContent.Wrap(true, idData);
 
-                    int addressRight = 0;
+                    int spentTime = 0;
 
                     bool commitSuccess = false;
                     // Only writeable cards are physically written, and they report an address
                     // result. Other cards get only a beep and a server commit, with success or
-                    // failure shown to the operator, and addressRight stays 0 in the log.
+                    // failure shown to the operator, and spentTime stays 0 in the log.
                     if (cardInfo != null && CardReadWriteHelper.IsWriteableCard(cardInfo.CardType))
                     {
-                        addressRight = SensorController.Controller.WriteCardData(cardData);
+                        spentTime = SensorController.Controller.WriteCardData(cardData);
                     }
                     else
                     {
@@ -670,11 +670,11 @@ namespace Veltetra.ECard.Modules.MakeCard.IdentityMakeCard
 
                     if (cardContent.CardInfo.IsEmptyCard)
                     {
-                        AppContext.DataProxy.CardOperationProxy.LogMakeCardLog(cardContent, cardData, addressRight);
+                        AppContext.DataProxy.CardOperationProxy.LogMakeCardLog(cardContent, cardData, spentTime);
                     }
                     else
                     {
-                        AppContext.DataProxy.CardOperationProxy.LogUpdateAuthLog(cardContent, cardData, addressRight);
+                        AppContext.DataProxy.CardOperationProxy.LogUpdateAuthLog(cardContent, cardData, spentTime);
                     }
 
 

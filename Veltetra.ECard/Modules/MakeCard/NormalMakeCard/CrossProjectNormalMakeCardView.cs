@@ -341,17 +341,17 @@ namespace Veltetra.ECard.Modules.MakeCard.NormalMakeCard
                         var uid = CardReadWriteHelper.HexStringToByteArray(this.cardContent.CardInfo.CardId);
                         // The card id is hex text; its bytes go to Wrap as the uid.
                         byte[] buff = card.Wrap(true, uid);
-                        int returnCode = SensorController.Controller.WriteCardData(buff);
+                        int spentTime = SensorController.Controller.WriteCardData(buff);
                         // The log kind follows the emptiness of the card content: empty means a
                         // make-card log, otherwise an auth-update log. The return code is logged
                         // whether or not the write succeeded.
                         if (this.cardContent.CardInfo.IsEmptyCard)
                         {
-                            this.AppContext.DataProxy.CardOperationProxy.LogMakeCardLog(this.cardContent, buff, returnCode);
+                            this.AppContext.DataProxy.CardOperationProxy.LogMakeCardLog(this.cardContent, buff, spentTime);
                         }
                         else
                         {
-                            this.AppContext.DataProxy.CardOperationProxy.LogUpdateAuthLog(this.cardContent, buff, returnCode);
+                            this.AppContext.DataProxy.CardOperationProxy.LogUpdateAuthLog(this.cardContent, buff, spentTime);
                         }
                         
                     }

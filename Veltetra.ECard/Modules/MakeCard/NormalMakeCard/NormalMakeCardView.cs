@@ -404,16 +404,16 @@ namespace Veltetra.ECard.Modules.MakeCard.NormalMakeCard
                     {
                         var idBytes = CardReadWriteHelper.HexStringToByteArray(cardContent.CardInfo.CardId);
                         var cardData = writeCardContent.Wrap(true, idBytes);
-                        var rslt = SensorController.Controller.WriteCardData(cardData);
+                        var spentTime = SensorController.Controller.WriteCardData(cardData);
                         // An empty card logs a make-card entry and a data card logs an update.
                         // Both include the written bytes and the reader result.
                         if (cardContent.CardInfo.IsEmptyCard)
                         {
-                            AppContext.DataProxy.CardOperationProxy.LogMakeCardLog(cardContent, cardData, rslt);
+                            AppContext.DataProxy.CardOperationProxy.LogMakeCardLog(cardContent, cardData, spentTime);
                         }
                         else
                         {
-                            AppContext.DataProxy.CardOperationProxy.LogUpdateAuthLog(cardContent, cardData, rslt);
+                            AppContext.DataProxy.CardOperationProxy.LogUpdateAuthLog(cardContent, cardData, spentTime);
                         }
                     }
                     #endregion
