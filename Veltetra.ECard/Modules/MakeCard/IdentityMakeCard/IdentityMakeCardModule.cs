@@ -49,7 +49,7 @@ namespace Veltetra.ECard.Modules.MakeCard.IdentityMakeCard
             this._Initialiezed = true;
             // Both reader searches run on background tasks, so Init returns before either
             // finishes. Their exceptions are only logged and never reach the caller.
-            Task.Factory.StartNew((System.Action)(() =>
+            Task.Factory.StartNew(() =>
             {
                 try
                 {
@@ -66,8 +66,8 @@ namespace Veltetra.ECard.Modules.MakeCard.IdentityMakeCard
                 {
                     LogHelper.LogError(ex);
                 }
-            }));
-            Task.Factory.StartNew((System.Action)(() =>
+            });
+            Task.Factory.StartNew(() =>
             {
                 try
                 {
@@ -77,7 +77,7 @@ namespace Veltetra.ECard.Modules.MakeCard.IdentityMakeCard
                 {
                     LogHelper.LogError(ex);
                 }
-            }));
+            });
         }
 
         /// <summary>
