@@ -82,7 +82,7 @@ namespace Veltetra.ECard.Helpers
             if (null != data)
             {
                 //已挂失
-                if (data.CardState == 1)
+                if (data.CardState == CardStateType.Reported_Lose)
                 {
                     result.ErrorCode = ValidateErrorCode.IsLossed;
                     return result;
@@ -98,7 +98,7 @@ namespace Veltetra.ECard.Helpers
                         // With AuthState 0 the card must belong to the current village, and a
                         // blank writable card is rejected. Otherwise a writable card that still
                         // holds data is rejected.
-                        if (data.AuthState == 0)
+                        if (data.AuthState == AuthStateType.Active)
                         {
                             // VillageId must be non-null here or Equals throws.
                             if (!data.VillageId.Equals(AppContext.VillageInfo.VillageId))
@@ -131,7 +131,7 @@ namespace Veltetra.ECard.Helpers
 
                     // Owner cards get no village or card-content check; only AuthState decides.
                     case BindType.OwnerCard:
-                        if (data.AuthState == 0)
+                        if (data.AuthState == AuthStateType.Active)
                         {
                             result.ErrorCode = ValidateErrorCode.InvalidCard;
                             result.IsValid = false;

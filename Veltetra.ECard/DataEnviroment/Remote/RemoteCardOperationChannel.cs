@@ -161,7 +161,7 @@ namespace Veltetra.ECard.DataEnviroment.Remote
                 {"TEndDate", cardContent.AuthEnd.ToString("yyyy-MM-dd HH:mm:ss")}
             };
 
-            if ((int)cardContent.BindType == 1003 || (int)cardContent.BindType == 1004)
+            if (cardContent.BindType == BindType.AdminCard || cardContent.BindType == BindType.TempCard)
             {
                 parameters.Add("TUserName", cardContent.TmpUserInfo.TUserName);
                 parameters.Add("TPhoneNo", cardContent.TmpUserInfo.TPhoneNo);

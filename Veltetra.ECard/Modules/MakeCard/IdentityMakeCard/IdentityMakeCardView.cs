@@ -825,7 +825,7 @@ namespace Veltetra.ECard.Modules.MakeCard.IdentityMakeCard
                     // empty comes from the server record. Such a card counts as empty when it has
                     // no auth record or its AuthState is 1.
                     if (!CardReadWriteHelper.IsWriteableCard(cardInfo.CardType))
-                        cardInfo.IsEmptyCard = cardAuthInfo == null || cardAuthInfo.AuthState == 1;
+                        cardInfo.IsEmptyCard = cardAuthInfo == null || cardAuthInfo.AuthState == AuthStateType.Canceled;
                 }
                 else
                 {

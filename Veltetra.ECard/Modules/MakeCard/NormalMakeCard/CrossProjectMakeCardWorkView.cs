@@ -408,7 +408,7 @@ namespace Veltetra.ECard.Modules.MakeCard.NormalMakeCard
                 {
                     FillUserInfo(null);
                 }
-                else if (baseAuthInfo == null || baseAuthInfo.AuthState == 1)  //可写卡 CardId没有对应可写卡类型，且网络没有授权记录
+                else if (baseAuthInfo == null || baseAuthInfo.AuthState == AuthStateType.Canceled)  //可写卡 CardId没有对应可写卡类型，且网络没有授权记录
                 {
                     FillUserInfo(null);
                 }
@@ -419,7 +419,7 @@ namespace Veltetra.ECard.Modules.MakeCard.NormalMakeCard
             }
             else
             {
-                if (baseAuthInfo == null || baseAuthInfo.AuthState == 1)
+                if (baseAuthInfo == null || baseAuthInfo.AuthState == AuthStateType.Canceled)
                 {
                     FillUserInfo(null);
                 }
@@ -510,7 +510,7 @@ namespace Veltetra.ECard.Modules.MakeCard.NormalMakeCard
         {
             bool isValid = false;
             string errorMsg = "";
-            if (baseAuthInfo != null && baseAuthInfo.CardState == 1)
+            if (baseAuthInfo != null && baseAuthInfo.CardState == CardStateType.Reported_Lose)
             {
                 PopupWindowsHelper.ShowMessageDialog(this.AppContext.WorkForm, "卡已经挂失！", MessageTitle.Normal);
                 return false;

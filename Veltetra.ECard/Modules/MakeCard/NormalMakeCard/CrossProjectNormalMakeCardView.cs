@@ -185,7 +185,7 @@ namespace Veltetra.ECard.Modules.MakeCard.NormalMakeCard
                 {
                     // For read-only cards emptiness comes from the central authorization, not the
                     // card: no auth record, or AuthState 1, counts as empty.
-                    this.cardInfo.IsEmptyCard = (this.cardAuthInfo == null || this.cardAuthInfo.AuthState == 1);
+                    this.cardInfo.IsEmptyCard = (this.cardAuthInfo == null || this.cardAuthInfo.AuthState == AuthStateType.Canceled);
                 }
             }
             catch (Exception exp)
@@ -364,7 +364,7 @@ namespace Veltetra.ECard.Modules.MakeCard.NormalMakeCard
                         // Create when there is no auth record or AuthState is anything but 0; only
                         // AuthState 0 takes the update path. Under the rule above, an AuthState of
                         // 1 counts as empty and is created.
-                        if (this.cardAuthInfo == null || this.cardAuthInfo.AuthState != 0)
+                        if (this.cardAuthInfo == null || this.cardAuthInfo.AuthState != AuthStateType.Active)
                         {
                             commit = AppContext.DataProxy.CardOperationProxy.CommitCreateCardAuth(this.cardContent);
                             // No bytes reach a read-only card, so the log gets the UTF-8 bytes of

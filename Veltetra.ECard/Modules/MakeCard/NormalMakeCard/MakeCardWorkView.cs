@@ -281,7 +281,7 @@ namespace Veltetra.ECard.Modules.MakeCard.NormalMakeCard
             {
                 if (!CardReadWriteHelper.IsWriteableCard(CardInfo.CardType))
                 {
-                    if (this.baseAuthInfo == null || this.baseAuthInfo.AuthState == 1)
+                    if (this.baseAuthInfo == null || this.baseAuthInfo.AuthState == AuthStateType.Canceled)
                         this.FillUserInfo(null);
                     else
                         this.FillUserInfo(this.baseAuthInfo.GetAuthUserInfo());
@@ -292,7 +292,7 @@ namespace Veltetra.ECard.Modules.MakeCard.NormalMakeCard
                     this.FillUserInfo(null);
                 }
             }
-            else if (this.baseAuthInfo == null || this.baseAuthInfo.AuthState == 1)
+            else if (this.baseAuthInfo == null || this.baseAuthInfo.AuthState == AuthStateType.Canceled)
                 this.FillUserInfo(null);
             else
                 this.FillUserInfo(this.baseAuthInfo.GetAuthUserInfo());
@@ -481,7 +481,7 @@ namespace Veltetra.ECard.Modules.MakeCard.NormalMakeCard
             bool result = false;
             string msg = "";
             // CardState 1 blocks any change to the card before the holder form is checked.
-            if (this.baseAuthInfo != null && this.baseAuthInfo.CardState == 1)
+            if (this.baseAuthInfo != null && this.baseAuthInfo.CardState == CardStateType.Reported_Lose)
             {
                 PopupWindowsHelper.ShowMessageDialog(this.AppContext.WorkForm, "卡已经挂失！");
                 return false;

@@ -203,7 +203,7 @@ namespace Veltetra.ECard.Modules.MakeCard.NormalMakeCard
                     // when the server has no auth record or reports AuthState 1.
                     if (!CardReadWriteHelper.IsWriteableCard(cardInfo.CardType))
                     {
-                        cardInfo.IsEmptyCard = cardAuthInfo == null || cardAuthInfo.AuthState == 1;
+                        cardInfo.IsEmptyCard = cardAuthInfo == null || cardAuthInfo.AuthState == AuthStateType.Canceled;
                     }
                 }
                 else
@@ -426,7 +426,7 @@ namespace Veltetra.ECard.Modules.MakeCard.NormalMakeCard
                         // No auth record, or any AuthState other than 0, creates rights. Only
                         // AuthState 0 updates existing rights. Note that emptiness above treats
                         // only AuthState 1 as empty.
-                        if (cardAuthInfo == null || cardAuthInfo.AuthState != 0) //创建权限
+                        if (cardAuthInfo == null || cardAuthInfo.AuthState != AuthStateType.Active) //创建权限
                         {
                             cardAuthUploadResult = AppContext.DataProxy.CardOperationProxy.CommitCreateCardAuth(cardContent);
                             // No card data exists here, so the log gets the UTF-8 bytes of a fixed
