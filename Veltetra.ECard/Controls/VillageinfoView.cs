@@ -39,17 +39,17 @@ namespace Veltetra.ECard.Controls
             var type = this.AppContext.VillageInfo.Type;
             switch (type)
             {
-                case 0:
+                case VillageType.Village:
                     this.lblVNameTitle.Text = "小区名称";
                     this.lblVCodeTitle.Text = "小区代码";
                     this.lblVAddrTitle.Text = "小区地址";
                     break;
-                case 2:
+                case VillageType.Office:
                     this.lblVNameTitle.Text = "写字楼名称";
                     this.lblVCodeTitle.Text = "写字楼代码";
                     this.lblVAddrTitle.Text = "写字楼地址";
                     break;
-                case 4:
+                case VillageType.Company:
                     this.lblVNameTitle.Text = "公司名称";
                     this.lblVCodeTitle.Text = "公司代码";
                     this.lblVAddrTitle.Text = "公司地址";

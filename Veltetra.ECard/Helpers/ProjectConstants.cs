@@ -2,7 +2,7 @@ namespace Veltetra.ECard.Helpers
 {
     /// <summary>
     /// 项目类型（VillageInfo.Type）：0 小区，2 写字楼/园区，4 公司/安居工程。
-    /// int constants, so they compare with an int directly and also take an (int) cast.
+    /// int constants, so they compare with an int directly.
     /// </summary>
     public static class VillageType
     {

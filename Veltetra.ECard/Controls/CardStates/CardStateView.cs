@@ -276,7 +276,7 @@ namespace Veltetra.ECard.Controls.CardStates {
             var cache = Modules.Utilitiy.VillagePropertyDataHelper.GetCacheData();
             switch (ProjectType)
             {
-                case 0:
+                case VillageType.Village:
                     cardUserListInterface = "CardUserList";
                     this.tabR.Text = "用户卡";
                     this.colRHouse.Visible = true;
@@ -297,7 +297,7 @@ namespace Veltetra.ECard.Controls.CardStates {
                     this.cbBuildingNames.Properties.NullText = "全部";
                     break;
 
-                case 2:
+                case VillageType.Office:
                     cardUserListInterface = "CardUserList";
                     this.tabR.Text = "员工卡";
                     this.lblBuildingFilterTitle.Text = "区域名称";
@@ -318,7 +318,7 @@ namespace Veltetra.ECard.Controls.CardStates {
                     this.cbBuildingNames.Properties.NullText = "全部";
                     break;
 
-                case 4:
+                case VillageType.Company:
                     // This is the only branch that changes the list interface name. Types 0 and 2
                     // both use "CardUserList".
                     cardUserListInterface = "EmployeeCardUserList";

@@ -139,7 +139,7 @@ namespace Veltetra.ECard.DataEnviroment.Remote
         public Boolean CommitCreateCardAuth(CardAuthViewData cardContent)
         {
             var userId = cardContent.UserInfo == null ? "" : cardContent.UserInfo.Id;
-            if (AppContext.VillageInfo.Type == 4 && cardContent.AuthLocks != null && cardContent.AuthLocks.Length > 0)
+            if (AppContext.VillageInfo.Type == VillageType.Company && cardContent.AuthLocks != null && cardContent.AuthLocks.Length > 0)
             {
                 foreach (var authLock in cardContent.AuthLocks)
                 {
@@ -185,7 +185,7 @@ namespace Veltetra.ECard.DataEnviroment.Remote
         /// <returns></returns>
         public Boolean CommitUpdateCardAuth(CardAuthViewData cardContent)
         {
-            if (AppContext.VillageInfo.Type == 4 && cardContent.AuthLocks != null && cardContent.AuthLocks.Length > 0)
+            if (AppContext.VillageInfo.Type == VillageType.Company && cardContent.AuthLocks != null && cardContent.AuthLocks.Length > 0)
             {
                 foreach (var authLock in cardContent.AuthLocks)
                 {

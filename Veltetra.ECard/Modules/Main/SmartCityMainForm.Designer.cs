@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Veltetra.ECard.Core;
+using Veltetra.ECard.Helpers;
 
 namespace Veltetra.ECard.Modules.Main
 {
@@ -210,21 +211,21 @@ namespace Veltetra.ECard.Modules.Main
                 case -1:
                     break;
                 //住宅版
-                case 0:
+                case VillageType.Village:
                     moduleType = ModuleEnum.UserManageView;
                     break;
                 //商务园区版
                 case 1:
                     break;
                 //智慧校园版
-                case 2:
+                case VillageType.Office:
                     moduleType = ModuleEnum.TeacherManageView;
                     break;
                 //工业园区
                 case 3:
                     break;
                 #region 管理员版
-                case 4:
+                case VillageType.Company:
                     moduleType = ModuleEnum.VAdmin;
                     break;
                     #endregion
@@ -251,21 +252,21 @@ namespace Veltetra.ECard.Modules.Main
                 case -1:
                     break;
                 //住宅版
-                case 0:
+                case VillageType.Village:
                     moduleType = ModuleEnum.UserManageView;
                     break;
                 //商务园区版
                 case 1:
                     break;
                 //智慧校园版
-                case 2:
+                case VillageType.Office:
                     moduleType = ModuleEnum.TeacherManageView;
                     break;
                 //工业园区
                 case 3:
                     break;
                 #region 管理员版
-                case 4:
+                case VillageType.Company:
                     moduleType = ModuleEnum.VAdmin;
                     break;
                 #endregion
@@ -292,21 +293,21 @@ namespace Veltetra.ECard.Modules.Main
                 case -1:
                     break;
                 //住宅版
-                case 0:
+                case VillageType.Village:
                     moduleType = ModuleEnum.UserManageView;
                     break;
                 //商务园区版
                 case 1:
                     break;
                 //智慧校园版
-                case 2:
+                case VillageType.Office:
                     moduleType = ModuleEnum.TeacherManageView;
                     break;
                 //工业园区
                 case 3:
                     break;
                 #region 管理员版
-                case 4:
+                case VillageType.Company:
                     moduleType = ModuleEnum.VAdmin;
                     break;
                     #endregion
@@ -525,17 +526,17 @@ namespace Veltetra.ECard.Modules.Main
                 switch (villageType)
                 {
                     #region 住宅版
-                    case 0:
+                    case VillageType.Village:
                         SwitchView(ModuleEnum.UserManageView);
                         break;
                     #endregion
                     #region 校园版
-                    case 2:
+                    case VillageType.Office:
                         SwitchView(ModuleEnum.TeacherManageView);
                         break;
                     #endregion
                     #region 管理员版
-                    case 4:
+                    case VillageType.Company:
                         SwitchView(ModuleEnum.VAdmin);
                         break;
                     #endregion
@@ -618,13 +619,13 @@ namespace Veltetra.ECard.Modules.Main
             var villageType = AppContext.VillageInfo.Type;
             switch (villageType)
             {
-                case 0:
+                case VillageType.Village:
                     this.userinfoPage.Text = "住户管理";
                     break;
-                case 2:
+                case VillageType.Office:
                     this.userinfoPage.Text = "员工管理";
                     break;
-                case 4:
+                case VillageType.Company:
                     this.userinfoPage.Text = "员工管理";
                     break;
             }

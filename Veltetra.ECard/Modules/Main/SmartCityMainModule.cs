@@ -5,6 +5,7 @@ using Veltetra.ECard.Core;
 using Veltetra.ECard.Core.Main;
 using Veltetra.ECard.Modules.Utilitiy;
 using Veltetra.ECard.Models;
+using Veltetra.ECard.Helpers;
 
 namespace Veltetra.ECard.Modules.Main
 {
@@ -113,17 +114,17 @@ namespace Veltetra.ECard.Modules.Main
             // Any other Type leaves the menu and title texts as they were.
             switch (villageType)
             {
-                case 0: // 小区
+                case VillageType.Village: // 小区
                     this.SetMenuText(ResourceKeys.V_Menu_UserManager_CreateUser, "创建住户");
                     this.SetMenuText(ResourceKeys.V_Menu_UserManager_ImportUser, "导入住户");
                     this.SetStatusBarItemText(ResourceKeys.V_Status_CurVillageTitle, "当前小区");
                     break;
-                case 2: // 写字楼
+                case VillageType.Office: // 写字楼
                     this.SetMenuText(ResourceKeys.V_Menu_UserManager_CreateUser, "创建员工");
                     this.SetMenuText(ResourceKeys.V_Menu_UserManager_ImportUser, "导入员工");
                     this.SetStatusBarItemText(ResourceKeys.V_Status_CurVillageTitle, "当前写字楼");
                     break;
-                case 4: // 公司
+                case VillageType.Company: // 公司
                     this.SetMenuText(ResourceKeys.V_Menu_UserManager_CreateUser, "创建员工");
                     this.SetMenuText(ResourceKeys.V_Menu_UserManager_ImportUser, "导入员工");
                     this.SetStatusBarItemText(ResourceKeys.V_Status_CurVillageTitle, "当前公司");
@@ -149,15 +150,15 @@ namespace Veltetra.ECard.Modules.Main
             switch (villageType)
             {
                 // Residential estates and office buildings both load buildings.
-                case 0: // 小区
-                case 2: // 写字楼
+                case VillageType.Village: // 小区
+                case VillageType.Office: // 写字楼
                     {
                         VillagePropertyDataHelper.LoadVillageBuildings(this.AppContext.VillageInfo.VillageId);
                         break;
                     }
                 // Companies load departments and work areas instead of buildings. Any other Type
                 // loads only the general data.
-                case 4: // 公司
+                case VillageType.Company: // 公司
                     {
                         VillagePropertyDataHelper.LoadCompanyDepartments(this.AppContext.VillageInfo.VillageId);
                         VillagePropertyDataHelper.LoadWorkAreas(this.AppContext.VillageInfo.VillageId);

@@ -200,13 +200,13 @@ namespace Veltetra.ECard.Modules.Main
             // SetUserManagerRibbonPageTitle, and must be kept the same in all of them.
             switch (type)
             {
-                case 0:
+                case VillageType.Village:
                     moduleType = ModuleEnum.UserManage;
                     break;
-                case 2:
+                case VillageType.Office:
                     moduleType = ModuleEnum.StaffManage;
                     break;
-                case 4:
+                case VillageType.Company:
                     moduleType = ModuleEnum.MonitorManage;
                     break;
             }
@@ -227,13 +227,13 @@ namespace Veltetra.ECard.Modules.Main
             ModuleEnum moduleType = ModuleEnum.None;
             switch (type)
             {
-                case 0:
+                case VillageType.Village:
                     moduleType = ModuleEnum.UserManage;
                     break;
-                case 2:
+                case VillageType.Office:
                     moduleType = ModuleEnum.StaffManage;
                     break;
-                case 4:
+                case VillageType.Company:
                     moduleType = ModuleEnum.MonitorManage;
                     break;
             }
@@ -253,13 +253,13 @@ namespace Veltetra.ECard.Modules.Main
             ModuleEnum moduleType = ModuleEnum.None;
             switch (type)
             {
-                case 0:
+                case VillageType.Village:
                     moduleType = ModuleEnum.UserManage;
                     break;
-                case 2:
+                case VillageType.Office:
                     moduleType = ModuleEnum.StaffManage;
                     break;
-                case 4:
+                case VillageType.Company:
                     moduleType = ModuleEnum.MonitorManage;
                     break;
             }
@@ -491,13 +491,13 @@ namespace Veltetra.ECard.Modules.Main
                 // Types other than 0, 2 and 4 leave the previously loaded module in place.
                 switch (type)
                 {
-                    case 0:
+                    case VillageType.Village:
                         SwitchView(ModuleEnum.UserManage);
                         break;
-                    case 2:
+                    case VillageType.Office:
                         SwitchView(ModuleEnum.StaffManage);
                         break;
-                    case 4:
+                    case VillageType.Company:
                         SwitchView(ModuleEnum.MonitorManage);
                         break;
                 }
@@ -584,11 +584,11 @@ namespace Veltetra.ECard.Modules.Main
             // Types other than 0, 2 and 4 keep the current page caption.
             switch (type)
             {
-                case 0:
+                case VillageType.Village:
                     this.userinfoPage.Text = "住户管理";
                     break;
-                case 2:
-                case 4:
+                case VillageType.Office:
+                case VillageType.Company:
                     this.userinfoPage.Text = "员工管理";
                     break;
             }

@@ -3,6 +3,7 @@ using System.Threading.Tasks;
 using DevExpress.XtraBars.Ribbon;
 using Veltetra.ECard.App;
 using Veltetra.ECard.Core.Main;
+using Veltetra.ECard.Helpers;
 using Veltetra.ECard.Models;
 using Veltetra.ECard.Modules.Utilitiy;
 
@@ -122,17 +123,17 @@ namespace Veltetra.ECard.Modules.Main
             // previous village's wording.
             switch (AppContext.VillageInfo.Type)
             {
-                case 0:     //小区
+                case VillageType.Village:     //小区
                     SetMenuText(ResourceKeys.V_Menu_UserManager_CreateUser, "创建住户");
                     SetMenuText(ResourceKeys.V_Menu_UserManager_ImportUser, "导入住户");
                     SetStatusBarItemText(ResourceKeys.V_Status_CurVillageTitle, "当前小区");
                     break;
-                case 2:     //写字楼
+                case VillageType.Office:     //写字楼
                     SetMenuText(ResourceKeys.V_Menu_UserManager_CreateUser, "创建员工");
                     SetMenuText(ResourceKeys.V_Menu_UserManager_ImportUser, "导入员工");
                     SetStatusBarItemText(ResourceKeys.V_Status_CurVillageTitle, "当前写字楼");
                     break;
-                case 4:     //公司
+                case VillageType.Company:     //公司
                     SetMenuText(ResourceKeys.V_Menu_UserManager_CreateUser, "创建员工");
                     SetMenuText(ResourceKeys.V_Menu_UserManager_ImportUser, "导入员工");
                     SetStatusBarItemText(ResourceKeys.V_Status_CurVillageTitle, "当前公司");
@@ -160,13 +161,13 @@ namespace Veltetra.ECard.Modules.Main
             switch (AppContext.VillageInfo.Type)
             {
                     //小区
-                case 0:
+                case VillageType.Village:
                     //写字楼
-                case 2:
+                case VillageType.Office:
                     VillagePropertyDataHelper.LoadVillageBuildings(AppContext.VillageInfo.VillageId);
                     break;
                     //公司 
-                case 4:
+                case VillageType.Company:
                     VillagePropertyDataHelper.LoadCompanyDepartments(AppContext.VillageInfo.VillageId);
                     VillagePropertyDataHelper.LoadWorkAreas(AppContext.VillageInfo.VillageId);
                     break;

@@ -130,8 +130,8 @@ namespace Veltetra.ECard.Modules.MakeCard
             }
             switch (villageType)
             {
-                case 0:
-                case 2:
+                case VillageType.Village:
+                case VillageType.Office:
                     lockView.SelectByUserPropertyData(new MakeCardPropertyData
                     {
                         VillageCode = (uint)user.VillageCode,
@@ -140,7 +140,7 @@ namespace Veltetra.ECard.Modules.MakeCard
                         HouseCode = (ushort)user.HouseCode
                     });
                     break;
-                case 4:
+                case VillageType.Company:
                     List<string> workAreaNames = new List<string>() { "公共区域" };
                     if (!string.IsNullOrEmpty(user.WorkAreaName))
                         workAreaNames.AddRange(user.WorkAreaName.Split(','));

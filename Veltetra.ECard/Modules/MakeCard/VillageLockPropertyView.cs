@@ -65,7 +65,7 @@ namespace Veltetra.ECard.Modules.MakeCard
             // BuildingSort for 0 and 2, by HouseSort for 4.
             switch (type)
             {
-                case 0:
+                case VillageType.Village:
                     colVillageName.Caption = "小区名称";
                     colBuildingName.Caption = "楼栋名称";
                     colSelVillageName.Caption = "小区名称";
@@ -83,7 +83,7 @@ namespace Veltetra.ECard.Modules.MakeCard
                     colSelHouseSort.SortMode = ColumnSortMode.Default;
                     colSelHouseSort.SortOrder = System.Windows.Forms.SortOrder.None;
                     break;
-                case 2:
+                case VillageType.Office:
                     colVillageName.Caption = "写字楼名称";
                     colBuildingName.Caption = "区域名称";
                     colSelVillageName.Caption = "写字楼名称";
@@ -101,7 +101,7 @@ namespace Veltetra.ECard.Modules.MakeCard
                     colSelHouseSort.SortMode = ColumnSortMode.Default;
                     colSelHouseSort.SortOrder = System.Windows.Forms.SortOrder.None;
                     break;
-                case 4:
+                case VillageType.Company:
                     colVillageName.Caption = "公司名称";
                     colSelVillageName.Caption = "公司名称";
                     colHouseName.Visible = true;
@@ -154,8 +154,8 @@ namespace Veltetra.ECard.Modules.MakeCard
                     List<MakeCardPropertyData> findItems = new List<MakeCardPropertyData>();
 
                     //优先查找楼栋信息匹配记录（用户权限数据选择的是楼栋时）
-                    if ((_appContext.VillageInfo.Type == 0)
-                        || (_appContext.VillageInfo.Type == 2))
+                    if ((_appContext.VillageInfo.Type == VillageType.Village)
+                        || (_appContext.VillageInfo.Type == VillageType.Office))
                     {
                         // Types 0 and 2 match on BuildingCode alone, and type 4 also needs
                         // HouseCode. Any other type leaves findItems empty and falls through to
@@ -163,7 +163,7 @@ namespace Veltetra.ECard.Modules.MakeCard
                         findItems = _srcItems.Where(v
                             => v.VillageCode > 0 && v.BuildingCode > 0 && v.BuildingCode == userPropertyData.BuildingCode).ToList();
                     }
-                    else if (_appContext.VillageInfo.Type == 4)
+                    else if (_appContext.VillageInfo.Type == VillageType.Company)
                     {
                         findItems = _srcItems.Where(v
                             => v.VillageCode > 0 && v.BuildingCode > 0 && v.BuildingCode == userPropertyData.BuildingCode && v.HouseCode > 0 && v.HouseCode == userPropertyData.HouseCode).ToList();

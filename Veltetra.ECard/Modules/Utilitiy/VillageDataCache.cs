@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.Utils;
 using Veltetra.ECard.Controls;
+using Veltetra.ECard.Helpers;
 
 namespace Veltetra.ECard.Modules.Utilitiy
 {
@@ -55,8 +56,8 @@ namespace Veltetra.ECard.Modules.Utilitiy
                 List<MakeCardPropertyData> propertyList = new List<MakeCardPropertyData>(); ;
                 switch (this.VillagePropertyInfo.Type)
                 {
-                    case 0:
-                    case 2:
+                    case VillageType.Village:
+                    case VillageType.Office:
                         // Types 0 and 2 keep one entry per village and building. For example,
                         // VillageCode 1 and BuildingCode 3 give the key "1_3".
                         var data = CacheLockPropertyData.GroupBy(p=>string.Format("{0}_{1}",p.VillageCode,p.BuildingCode));
@@ -67,7 +68,7 @@ namespace Veltetra.ECard.Modules.Utilitiy
                             propertyList.Add(g.First());
                         }
                         break;
-                    case 4:
+                    case VillageType.Company:
                         // Type 4 also splits by HouseCode, so each house keeps its own entry.
                         var data1 = CacheLockPropertyData.GroupBy(p => string.Format("{0}_{1}_{2}",p.VillageCode,p.BuildingCode,p.HouseCode));
                         foreach (var g in data1)

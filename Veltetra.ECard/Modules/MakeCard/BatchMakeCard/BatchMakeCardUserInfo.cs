@@ -30,7 +30,7 @@ namespace Veltetra.ECard.Modules.MakeCard.BatchMakeCard
             cbMakeCardCount.SelectedIndex = 0;
             lblMakeCardCountTitle.Visible = batchMode;
             cbMakeCardCount.Visible = batchMode;
-            if (AppContext.VillageInfo.Type == 2 || AppContext.VillageInfo.Type == 4)
+            if (AppContext.VillageInfo.Type == VillageType.Office || AppContext.VillageInfo.Type == VillageType.Company)
                 lblUserTitle.Text = "员工信息";
             FillMakeCardEdit(null, null, null);
         }
@@ -67,7 +67,7 @@ namespace Veltetra.ECard.Modules.MakeCard.BatchMakeCard
                 {
                     lblUserName.Text = user.Name;
                     lblPhone.Text = user.ContactPhoneNum;
-                    lblHouse.Text = AppContext.VillageInfo.Type == 4
+                    lblHouse.Text = AppContext.VillageInfo.Type == VillageType.Company
                         ? user.WorkAreaName
                         : string.Format("{0} {1} {2}", user.BuildingName, user.FloorName, user.HouseName);
                 }

@@ -285,7 +285,7 @@ namespace Veltetra.ECard.Modules.MakeCard.IdentityMakeCard
             // department and house columns visible.
             switch (this.AppContext.VillageInfo.Type)
             {
-                case 0:
+                case VillageType.Village:
                     this.colDepartmentName.Visible = false;
                     this.colHouse.Visible = true;
                     this.Text = "选择匹配住户";
@@ -295,7 +295,7 @@ namespace Veltetra.ECard.Modules.MakeCard.IdentityMakeCard
                     GridHelper.SetGridColumnDisplay(this.gridResidentsView, "Type", GridHelper.EnumDisplayType.UserType, 0);
                     break;
 
-                case 4:
+                case VillageType.Company:
                     this.colDepartmentName.Visible = true;
                     this.colHouse.Visible = false;
                     this.Text = "选择匹配员工";
@@ -305,7 +305,7 @@ namespace Veltetra.ECard.Modules.MakeCard.IdentityMakeCard
                     GridHelper.SetGridColumnDisplay(this.gridResidentsView, "Type", GridHelper.EnumDisplayType.EmployeeType, 0);
                     break;
 
-                case 2:
+                case VillageType.Office:
                     this.colDepartmentName.Visible = false;
                     this.colHouse.Visible = true;
                     this.Text = "选择匹配人员";

@@ -1,6 +1,7 @@
 using System;
 using Veltetra.ECard.App;
 using Veltetra.ECard.Models;
+using Veltetra.ECard.Helpers;
 
 namespace Veltetra.ECard.Modules.MakeCard.IdentityMakeCard
 {
@@ -29,7 +30,7 @@ namespace Veltetra.ECard.Modules.MakeCard.IdentityMakeCard
             var villageType = AppContext.VillageInfo.Type;
             switch (villageType)
             { 
-                case 0: 
+                case VillageType.Village: 
                     btnReMatchUser.ToolTip = "重新匹配住户";
                     btnRegistryUser.ToolTip = "新增住户";
                     lblUserRegionTitle.Text = "住户信息：";
@@ -38,7 +39,7 @@ namespace Veltetra.ECard.Modules.MakeCard.IdentityMakeCard
                     lblPhoneTitle.Text = " 手机号  ";
                     lblFloorTitle.Text = " 楼 层  "; 
                     break;
-                case 2:
+                case VillageType.Office:
                     btnReMatchUser.ToolTip = "重新匹配员工";
                     btnRegistryUser.ToolTip = "新增员工";
                     lblUserRegionTitle.Text = "员工信息：";
@@ -49,7 +50,7 @@ namespace Veltetra.ECard.Modules.MakeCard.IdentityMakeCard
                     break;
                 // Type 4 swaps the building and house captions relative to type 2, because
                 // SetMatchUserInfo puts the work area in the house label for this type.
-                case 4:
+                case VillageType.Company:
                     btnReMatchUser.ToolTip = "重新匹配员工";
                     btnRegistryUser.ToolTip = "新增员工";
                     lblUserRegionTitle.Text = "员工信息：";
@@ -149,13 +150,13 @@ namespace Veltetra.ECard.Modules.MakeCard.IdentityMakeCard
                 var villageType = AppContext.VillageInfo.Type;
                 switch (villageType)
                 {
-                    case 0: 
+                    case VillageType.Village: 
                         lblHouseName.Text = userInfo.HouseName+" ";
                         break;
-                    case 2:
+                    case VillageType.Office:
                         lblHouseName.Text = userInfo.HouseName+" ";
                         break;
-                    case 4:
+                    case VillageType.Company:
                         // A null or empty work area shows the fixed public-area caption instead of
                         // a blank.
                         if (string.IsNullOrEmpty(userInfo.WorkAreaName) ||

@@ -71,13 +71,13 @@ namespace Veltetra.ECard.Modules.MakeCard.IdentityMakeCard
             string infoName = "";
             switch (AppContext.VillageInfo.Type)
             {
-                case 0:
+                case VillageType.Village:
                     infoName = "住户信息";
                     break;
-                case 2:
+                case VillageType.Office:
                     infoName = "人员信息";
                     break;
-                case 4:
+                case VillageType.Company:
                     infoName = "员工信息";
                     break;
             }
@@ -132,13 +132,13 @@ namespace Veltetra.ECard.Modules.MakeCard.IdentityMakeCard
             // Other site types have no add-person form, so the request is ignored.
             switch (AppContext.VillageInfo.Type)
             {
-                case 0:
+                case VillageType.Village:
                     CreateVillageUser();
                     break;
-                case 2:
+                case VillageType.Office:
                     CreateOfficeUser();
                     break;
-                case 4:
+                case VillageType.Company:
                     CreateCompanyUser();
                     break;
             }
@@ -283,11 +283,11 @@ namespace Veltetra.ECard.Modules.MakeCard.IdentityMakeCard
             string loadingText = "";
             switch (AppContext.VillageInfo.Type)
             {
-                case 0:
+                case VillageType.Village:
                     loadingText = "正在匹配住户";
                     break;
-                case 2:
-                case 4:
+                case VillageType.Office:
+                case VillageType.Company:
                     loadingText = "正在匹配员工";
                     break;
             }
@@ -296,7 +296,7 @@ namespace Veltetra.ECard.Modules.MakeCard.IdentityMakeCard
             // searches employees, and any other type returns an empty list.
             PopupWindowsHelper.LoadingDialogAction((XtraForm)AppContext.WorkForm, new Action(() =>
             {
-                if (AppContext.VillageInfo.Type == 0 || AppContext.VillageInfo.Type == 2)
+                if (AppContext.VillageInfo.Type == VillageType.Village || AppContext.VillageInfo.Type == VillageType.Office)
                 {
                     // Matches only on the trimmed name, so several people can come back and the
                     // operator picks one. Only the first page of up to 1000 rows is fetched.
@@ -315,7 +315,7 @@ namespace Veltetra.ECard.Modules.MakeCard.IdentityMakeCard
                         users.Add(user);
                     }
                 }
-                else if (AppContext.VillageInfo.Type == 4)
+                else if (AppContext.VillageInfo.Type == VillageType.Company)
                 {
                     FindPageEmployeeRequest request = new FindPageEmployeeRequest()
                     {
@@ -352,11 +352,11 @@ namespace Veltetra.ECard.Modules.MakeCard.IdentityMakeCard
                 string message = "";
                 switch (AppContext.VillageInfo.Type)
                 {
-                    case 0:
+                    case VillageType.Village:
                         message = "没有搜索到住户！";
                         break;
-                    case 2:
-                    case 4:
+                    case VillageType.Office:
+                    case VillageType.Company:
                         message = "没有搜索到员工！";
                         break;
                 }
@@ -429,11 +429,11 @@ namespace Veltetra.ECard.Modules.MakeCard.IdentityMakeCard
             string message = "";
             switch (AppContext.VillageInfo.Type)
             {
-                case 0:
+                case VillageType.Village:
                     message = "没有住户信息！";
                     break;
-                case 2:
-                case 4:
+                case VillageType.Office:
+                case VillageType.Company:
                     message = "没有员工信息！";
                     break;
             }

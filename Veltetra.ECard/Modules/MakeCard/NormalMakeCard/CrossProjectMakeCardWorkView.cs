@@ -97,10 +97,10 @@ namespace Veltetra.ECard.Modules.MakeCard.NormalMakeCard
         {
             if (e.UserInfo != null)
             {
-                switch ((int)AppContext.VillageInfo.Type)
+                switch (AppContext.VillageInfo.Type)
                 {
-                    case (int)VillageType.Residence: //小区                    
-                    case (int)VillageType.CommercialBuilding:
+                    case VillageType.Residence: //小区                    
+                    case VillageType.CommercialBuilding:
                         // These casts are unchecked by default, so a code outside the range of
                         // uint, ushort or sbyte wraps instead of throwing.
                         MakeCardPropertyData data = new MakeCardPropertyData()
@@ -112,7 +112,7 @@ namespace Veltetra.ECard.Modules.MakeCard.NormalMakeCard
                         };
                         this.villageLockView.SelectByUserPropertyData(data, true);
                         break;
-                    case (int)VillageType.ConcentrateProject:
+                    case VillageType.ConcentrateProject:
                         // A null or empty WorkAreaName still calls SelectByWorkAreaNames, with an
                         // empty array. A value like "A,B" yields two names.
                         string[] areaNames = new string[0];
@@ -213,17 +213,17 @@ namespace Veltetra.ECard.Modules.MakeCard.NormalMakeCard
 
             // The item 0 caption and the user section header depend on the village type. Any other
             // type keeps the designer text.
-            switch ((int)AppContext.VillageInfo.Type)
+            switch (AppContext.VillageInfo.Type)
             {
-                case (int)VillageType.Residence: //小区
+                case VillageType.Residence: //小区
                     rgBindingType.Properties.Items[0].Description = "住户卡";
                     this.lblUserRegion.Text = "用户信息";
                     break;
-                case (int)VillageType.CommercialBuilding: //园区
+                case VillageType.CommercialBuilding: //园区
                     rgBindingType.Properties.Items[0].Description = "员工卡";
                     this.lblUserRegion.Text = "员工信息";
                     break;
-                case (int)VillageType.ConcentrateProject: //安居工程
+                case VillageType.ConcentrateProject: //安居工程
                     rgBindingType.Properties.Items[0].Description = "员工卡";
                     this.lblUserRegion.Text = "员工信息";
                     break;
@@ -288,13 +288,13 @@ namespace Veltetra.ECard.Modules.MakeCard.NormalMakeCard
                 }
                 // Unlisted village types get no name line, but the phone, ID and date lines still
                 // follow.
-                switch ((int)AppContext.VillageInfo.Type)
+                switch (AppContext.VillageInfo.Type)
                 {
-                    case (int)VillageType.Residence: //小区
+                    case VillageType.Residence: //小区
                         detail.AppendFormat("{0}:\t{1}", "用户名称", name);
                         break;
-                    case (int)VillageType.ConcentrateProject: //安居工程
-                    case (int)VillageType.CommercialBuilding: //园区
+                    case VillageType.ConcentrateProject: //安居工程
+                    case VillageType.CommercialBuilding: //园区
                         detail.AppendFormat("{0}:\t{1}", "员工名称", name);
                         break;
                 }

@@ -31,7 +31,7 @@ namespace Veltetra.ECard.Modules.MakeCard.NormalMakeCard
         {
             InitializeComponent();
             AppContext = appContext;
-            if (AppContext.VillageInfo.Type == 2 || AppContext.VillageInfo.Type == 4)
+            if (AppContext.VillageInfo.Type == VillageType.Office || AppContext.VillageInfo.Type == VillageType.Company)
                 lblUser.Text = "员    工：";
         }
 
@@ -73,7 +73,7 @@ namespace Veltetra.ECard.Modules.MakeCard.NormalMakeCard
             message = "";
             if (curUser == null)
             {
-                message = (AppContext.VillageInfo.Type == 2 || AppContext.VillageInfo.Type == 4) ? "请选择员工！" : "请选择住户！";
+                message = (AppContext.VillageInfo.Type == VillageType.Office || AppContext.VillageInfo.Type == VillageType.Company) ? "请选择员工！" : "请选择住户！";
                 return false;
             }
             if (validityView.AuthTimeSpan <= TimeSpan.Zero)
@@ -105,7 +105,7 @@ namespace Veltetra.ECard.Modules.MakeCard.NormalMakeCard
             PopupWindowsHelper.LoadingDialogAction(AppContext.WorkForm, () =>
             {
                 int total = 0;
-                if (AppContext.VillageInfo.Type == 4)
+                if (AppContext.VillageInfo.Type == VillageType.Company)
                 {
                     var request = new FindPageEmployeeRequest
                     {
@@ -170,7 +170,7 @@ namespace Veltetra.ECard.Modules.MakeCard.NormalMakeCard
             }
             else
             {
-                string place = AppContext.VillageInfo.Type == 4
+                string place = AppContext.VillageInfo.Type == VillageType.Company
                     ? user.WorkAreaName
                     : string.Format("{0} {1} {2}", user.BuildingName, user.FloorName, user.HouseName);
                 lblUserDetail.Text = string.Format("手机号码：{0}    身份证号：{1}    {2}", user.ContactPhoneNum, user.IdentityCard, place);

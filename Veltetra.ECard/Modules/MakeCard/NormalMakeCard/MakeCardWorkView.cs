@@ -77,9 +77,9 @@ namespace Veltetra.ECard.Modules.MakeCard.NormalMakeCard
                 switch (this.AppContext.VillageInfo.Type)
                 {
                     // 住宿小区
-                    case 0:
+                    case VillageType.Village:
                     // 办公小区
-                    case 2:
+                    case VillageType.Office:
                         MakeCardPropertyData userProperty = new MakeCardPropertyData
                         {
                             VillageCode = (uint)e.UserInfo.VillageCode,
@@ -91,7 +91,7 @@ namespace Veltetra.ECard.Modules.MakeCard.NormalMakeCard
                         this.villageLockView.SelectByUserPropertyData(userProperty);
                         break;
                     // 老人院
-                    case 4:
+                    case VillageType.Company:
                         {
                             // The common area is always selected first, so a WorkAreaName of "A,B"
                             // gives 公共区域, A, B. Split keeps empty and space-padded entries as they
@@ -198,14 +198,14 @@ namespace Veltetra.ECard.Modules.MakeCard.NormalMakeCard
             switch (this.AppContext.VillageInfo.Type)
             {
                 // 住宿小区
-                case 0:
+                case VillageType.Village:
                     this.rgBindingType.Properties.Items[0].Description = "住户卡";
                     this.lblUserRegion.Text = "用户信息";
                     break;
                 //老人院
-                case 4:
+                case VillageType.Company:
                 // 办公小区
-                case 2:
+                case VillageType.Office:
                     this.rgBindingType.Properties.Items[0].Description = "员工卡";
                     this.lblUserRegion.Text = "员工信息";
                     break;
@@ -431,12 +431,12 @@ namespace Veltetra.ECard.Modules.MakeCard.NormalMakeCard
                 switch (this.AppContext.VillageInfo.Type)
                 {
                     // 住户
-                    case 0:
+                    case VillageType.Village:
                         strBuilder.AppendFormat(fmtStr, "用户名称", name);
                         break;
                     // 员工
-                    case 2:
-                    case 4:
+                    case VillageType.Office:
+                    case VillageType.Company:
                         strBuilder.AppendFormat(fmtStr, "员工名称", name);
                         break;
                 }

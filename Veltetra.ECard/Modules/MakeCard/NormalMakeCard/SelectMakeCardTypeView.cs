@@ -54,13 +54,13 @@ namespace Veltetra.ECard.Modules.MakeCard.NormalMakeCard
             // Any other type keeps the image already shown, which is RCardLogo from the designer.
             switch (vType)
             {
-                case 0:
+                case VillageType.Village:
                     this.picResidentCard.Image = Resource.RCardLogo;
                     break;
-                case 2:
+                case VillageType.Office:
                     this.picResidentCard.Image = Resource.RCardLogoCpy;
                     break;
-                case 4:
+                case VillageType.Company:
                     this.picResidentCard.Image = Resource.RCardLogoCpy;
                     break;
             }

@@ -547,14 +547,14 @@ namespace Veltetra.ECard.Modules.MakeCard.Common.VillageLocks
                 // public-area label when BuildingCode is 0, otherwise to "未设置".
                 switch (projectType)
                 {
-                    case 0:
-                    case 2:
+                    case VillageType.Village:
+                    case VillageType.Office:
                         string nodeTxt = lockNodeData.BuildingName;
                         if (string.IsNullOrEmpty(nodeTxt))
                         {
                             if (lockNodeData.BuildingCode == 0)
                             {
-                                nodeTxt = projectType == 0 ? "小区大门门禁" : "公共闸机";
+                                nodeTxt = projectType == VillageType.Village ? "小区大门门禁" : "公共闸机";
                             }
                             else
                             {
@@ -564,7 +564,7 @@ namespace Veltetra.ECard.Modules.MakeCard.Common.VillageLocks
                         resultLockNode = projNode.Nodes.Add(lockNodeData.LockId, nodeTxt);
                         resultLockNode.Tag = lockNodeData;
                         break;
-                    case 4:
+                    case VillageType.Company:
                         string nodeRoomTxt = lockNodeData.HouseName;
                         if (string.IsNullOrEmpty(nodeRoomTxt))
                         {
@@ -638,13 +638,13 @@ namespace Veltetra.ECard.Modules.MakeCard.Common.VillageLocks
                                 // match village and building only. Other types never match.
                                 switch (projectType)
                                 {
-                                    case 4:
+                                    case VillageType.Company:
                                         isLockValid = userPropertyData.VillageCode == focusLockNodeData.VillageCode
                                                             && userPropertyData.BuildingCode == focusLockNodeData.BuildingCode
                                                             && userPropertyData.HouseCode == focusLockNodeData.HouseCode;
                                         break;
-                                    case 0:
-                                    case 2:
+                                    case VillageType.Village:
+                                    case VillageType.Office:
                                         isLockValid = userPropertyData.BuildingCode == focusLockNodeData.BuildingCode
                                                             && userPropertyData.VillageCode == focusLockNodeData.VillageCode;
                                         break;
