@@ -130,8 +130,9 @@ namespace Veltetra.ECard.Core.Upgrade
                                 switch( reader.Name )
                                 {
                                     case itemNode:
-                                        // The item with the highest version number wins.
-                                        if (latestVersion == null || IsNewerVersion(item.Version, latestVersion.Version))
+                                        // The item with the highest version number wins. A malformed version makes
+                                        // the comparison throw, as in NeedUpgrade.
+                                        if (latestVersion == null || item.CompareTo(latestVersion) > 0)
                                         {
                                             latestVersion = item;
                                         }
@@ -147,27 +148,6 @@ namespace Veltetra.ECard.Core.Upgrade
             {
                 latestVersion.AppName = _appName;
                 latestVersion.AppVersionInstalled = _curVersion;
-            }
-        }
-
-        private static bool IsNewerVersion(string candidate, string current)
-        {
-            Version candidateVer;
-            try
-            {
-                candidateVer = new Version(candidate);
-            }
-            catch (Exception)
-            {
-                return false;
-            }
-            try
-            {
-                return candidateVer.CompareTo(new Version(current)) > 0;
-            }
-            catch (Exception)
-            {
-                return true;
             }
         }
 
