@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.IO;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Veltetra.ECard.App;
@@ -68,6 +70,25 @@ namespace Veltetra.ECard.Tests
             finally
             {
                 XtraMessageBox.Answer = null;
+            }
+        }
+
+        [Fact]
+        public void ARememberedPasswordIsStoredProtectedAndFilledInAtTheNextLogin()
+        {
+            var ctx = new VillageAppContext();
+            ctx.Init();
+            using (ctx.WorkForm)
+            {
+                Assert.True(new LoginViewModel(ctx).TryLogin(null, 100001, "admin", "123456", true).IsSuccess);
+                var stored = File.ReadAllText(Path.Combine(ctx.GetUserRootDir(), "100001", "admin.bin"));
+                Assert.DoesNotContain("123456", stored);
+
+                using (var login = new FormCommonLogin(ctx))
+                {
+                    login.Show();
+                    Assert.Equal("123456", StandIn.F<TextEdit>(login, "txtPassword").Text);
+                }
             }
         }
     }

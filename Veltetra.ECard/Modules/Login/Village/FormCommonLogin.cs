@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
+using System.Security.Cryptography;
+using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Veltetra.ECard.App;
@@ -86,6 +88,9 @@ namespace Veltetra.ECard.Modules.Login.Village
                     using (FileStream fs = new FileStream(userFile, FileMode.Open, FileAccess.Read))
                     {
                         user = new BinaryFormatter().Deserialize(fs) as LoginUser;
+                        // 早先写入的明文密码解不开，保持原样
+                        if (user != null)
+                            user.Password = Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(user.Password), null, DataProtectionScope.CurrentUser));
                     }
                 }
             }

@@ -4,6 +4,8 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
+using System.Security.Cryptography;
+using System.Text;
 using Veltetra.ECard.App;
 using Veltetra.ECard.DataEnviroment.Requests;
 using Veltetra.ECard.Helpers;
@@ -106,6 +108,8 @@ namespace Veltetra.ECard.Modules.Login.Village
             {
                 BinaryFormatter _formatter = new BinaryFormatter();//实例化Formatter
                                                                    //写入user对象
+                // 密码只以当前系统用户的 DPAPI 保护形式写入文件
+                user.Password = Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(user.Password), null, DataProtectionScope.CurrentUser));
                 _formatter.Serialize(fsInfo, user);
             }
         }
