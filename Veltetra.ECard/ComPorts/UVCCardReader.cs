@@ -227,8 +227,8 @@ namespace Veltetra.ECard.ComPorts
 
         /// <summary>
         /// The lock serializes the poll and user commands. There is no busy check: a second caller
-        /// waits for the lock instead of getting NoResponse. Exceptions from Send are not caught
-        /// here, so they reach the caller.
+        /// waits for the lock instead of getting NoResponse. An exception from Send is logged and
+        /// returned as NoResponse, as in FMCardReader, so the state goes back to Idle.
         /// </summary>
         private ExcuteCmdResult ExcuteCommand(UVCCommandType cmd, bool waitResponse = true, byte[] data=null)
         {
@@ -236,7 +236,16 @@ namespace Veltetra.ECard.ComPorts
             {
                 _WorkState = CardReaderWorkState.Reading;
 
-                var result = CmdExcutor.Send(cmd, waitResponse, data);
+                ExcuteCmdResult result = null;
+                try
+                {
+                    result = CmdExcutor.Send(cmd, waitResponse, data);
+                }
+                catch (Exception ex)
+                {
+                    result = ExcuteCmdResult.NoResponse;
+                    LogHelper.LogError(ex);
+                }
                 // A null result and a result with no response log the same message.
                 if (result != null && result.Response != null)
                 {
@@ -247,7 +256,6 @@ namespace Veltetra.ECard.ComPorts
                     LogHelper.LogInfo("没有返回数据");
                 }
 
-                // This is reached only when Send returns normally.
                 _WorkState = CardReaderWorkState.Idle;
                 return result;
             }
