@@ -178,7 +178,7 @@ namespace Veltetra.ECard.Tests
         }
 
         [Fact]
-        public void EmployeeImportStopsAtARowWithoutDepartmentAndUploadsACleanFile()
+        public void EmployeeImportStopsAtARowWithoutOrWithAnOverlongDepartmentAndUploadsACleanFile()
         {
             var ctx = StandIn.Login(100003);
             var view = Shown(new EUserImportView(ctx));
@@ -188,6 +188,8 @@ namespace Veltetra.ECard.Tests
             Pick(view, Sheet(titles, new[] { "员工丙", "男", phone, "" }));
             Assert.Equal("未填【部门名称】！", StandIn.F<LabelControl>(view, "lblErrorInfo").Text);
             Assert.False(StandIn.F<SimpleButton>(view, "btnImports").Enabled);
+            Pick(view, Sheet(titles, new[] { "员工丙", "男", phone, new string('部', 51) }));
+            Assert.Equal("错误的【部门名称】！", StandIn.F<LabelControl>(view, "lblErrorInfo").Text);
 
             Pick(view, Sheet(titles, new[] { "员工丙", "男", phone, "行政部" }));
             StandIn.F<SimpleButton>(view, "btnImports").PerformClick();

@@ -304,8 +304,8 @@ namespace Veltetra.ECard.Modules.UserManage.Company
                 colIndex = 4;
                 return "未填【部门名称】！";
             }
-            bool deniedResult = System.Text.RegularExpressions.Regex.IsMatch(userinfo.ContactPhoneNum, "^\\w\\W{1,50}$");
-            if (!phoneResult)
+            bool deniedResult = System.Text.RegularExpressions.Regex.IsMatch(userinfo.DepartmentName, "^[\\w\\W]{1,50}$");
+            if (!deniedResult)
             {
                 colIndex = 4;
                 return "错误的【部门名称】！";
