@@ -42,6 +42,7 @@ namespace Veltetra.ECard.Modules.Utilitiy
             CacheLockPropertyData = new List<MakeCardPropertyData>();
             Provinces = new List<Province>();
             Departments = new List<DepartmentInfo>();
+            WorkAreas = new List<WorkArea>();
         }
         
         /// <summary>
@@ -120,8 +121,7 @@ namespace Veltetra.ECard.Modules.Utilitiy
         }
 
         /// <summary>
-        /// Same layout as BuildingsForSearch, built from WorkAreas, which must be assigned before
-        /// this is read.
+        /// Same layout as BuildingsForSearch, built from WorkAreas.
         /// </summary>
         public List<WorkArea> WorkAreasForSearch
         {
