@@ -284,6 +284,47 @@ namespace Veltetra.ECard.Tests
         }
 
         [Fact]
+        public void TheIdCardWindowTakesBackItsWriteButtonForACardTheServerRefuses()
+        {
+            // issued on the server, then wiped on the card alone: a blank card the server refuses
+            var refused = PutAndRead(NewUid());
+            Make(refused, BindType.Temp, Holder(NewPhone()), DateTime.Now.AddDays(1), Locks("l-v1-gate"));
+            SC.ClearCardData();
+
+            var village = new Veltetra.ECard.Village.VillageAppContext();
+            village.Init();
+            village.Config.WorkMode = SystemWorkMode.ManulMode; // 读卡 reads; the monitor's auto read would wait on this unpumped thread
+            DevExpress.XtraEditors.XtraMessageBox.Answer = (text, caption, buttons) => { StandIn.Messages.Add(text); return DialogResult.OK; };
+            Assert.True(new LoginViewModel(village).TryLogin(null, 100001, "admin", "123456", false).IsSuccess);
+            VillagePropertyDataHelper.Init(village);
+            VillagePropertyDataHelper.LoadData();
+            var form = (Form)village.WorkForm;
+            var writeButton = StandIn.F<BarButtonItem>(form, "btnIdentityMakeCard");
+            try
+            {
+                form.Show();
+                form.GetType().GetMethod("SwitchView", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { ModuleEnum.IdendityMakeCard, new object[0] });
+                var module = (Veltetra.ECard.Modules.MakeCard.IMakeCardModule)village.ModuleManager.GetModule(ModuleEnum.IdendityMakeCard);
+
+                Card("put " + NewUid());
+                module.ReadCard();
+                Assert.True(writeButton.Enabled);
+
+                Card("put " + refused.CardId);
+                module.ReadCard();
+                Assert.Equal("卡数据和服务器不一致，请换卡！", StandIn.Messages.Last());
+                Assert.False(writeButton.Enabled);
+            }
+            finally
+            {
+                village.MainModule.CurModule.UnLoad();
+                form.Dispose();
+                VillagePropertyDataHelper.Init(ctx);
+                CardReaderFixture.Login(ctx, 100001);
+            }
+        }
+
+        [Fact]
         public void TheInstallerWindowsReadCardButtonReadsTheCardOnTheReader()
         {
             var uid = NewUid();

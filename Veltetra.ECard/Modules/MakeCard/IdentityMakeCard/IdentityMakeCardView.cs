@@ -873,6 +873,8 @@ namespace Veltetra.ECard.Modules.MakeCard.IdentityMakeCard
             }
             else
             {
+                main.SetMenuEnable(ResourceKeys.V_Menu_IdentityMakeCard_WriteCard, false);
+                SetCardAuthInfo(null, null);
                 PopupWindowsHelper.ShowMessageDialog(AppContext.WorkForm, "卡数据和服务器不一致，请换卡！", MessageTitle.Error);
             }
         }
