@@ -84,6 +84,20 @@ namespace Veltetra.ECard.Helpers {
 
         #endregion Init
 
+        /// <summary>
+        /// Marks a dialog of this type as showing when none is, in one step under the lock, so two
+        /// threads cannot both pass the check. False means another dialog is open.
+        /// </summary>
+        private static bool TryMarkShowing(DialogType type) {
+            lock (sync) {
+                if (showingType != DialogType.None) {
+                    return false;
+                }
+                showingType = type;
+                return true;
+            }
+        }
+
         #region 弹窗
 
         /// <summary>
@@ -126,11 +140,8 @@ namespace Veltetra.ECard.Helpers {
         public static DialogResult ShowMessageDialog(XtraForm host, string message, MessageTitle title = MessageTitle.Normal) {
             // Cancel is also what a user's cancel returns, so callers cannot tell a skipped dialog
             // from a dismissed one.
-            lock (sync) {
-                if (showingType != DialogType.None) {
-                    return DialogResult.Cancel;
-                }
-                showingType = DialogType.Message;
+            if (!TryMarkShowing(DialogType.Message)) {
+                return DialogResult.Cancel;
             }
 
             try {
@@ -157,11 +168,8 @@ namespace Veltetra.ECard.Helpers {
         /// <param name="message"> 弹窗展示的内容 </param>
         /// <returns> 对话框结果 </returns>
         public static DialogResult ShowYesNoDialog(XtraForm host, string message) {
-            lock (sync) {
-                if (showingType != DialogType.None) {
-                    return DialogResult.Cancel;
-                }
-                showingType = DialogType.Select;
+            if (!TryMarkShowing(DialogType.Select)) {
+                return DialogResult.Cancel;
             }
 
             try {
@@ -184,11 +192,8 @@ namespace Veltetra.ECard.Helpers {
         /// state, so the two block each other.
         /// </summary>
         public static DialogResult ShowDialog(XtraForm host, string message, MessageBoxButtons buttons) {
-            lock (sync) {
-                if (showingType != DialogType.None) {
-                    return DialogResult.Cancel;
-                }
-                showingType = DialogType.Select;
+            if (!TryMarkShowing(DialogType.Select)) {
+                return DialogResult.Cancel;
             }
 
             try {
@@ -221,13 +226,10 @@ namespace Veltetra.ECard.Helpers {
 
             // When another dialog is open, no wait form is shown. The matching close then does
             // nothing, because the state is not Progress.
-            lock (sync) {
-                if (showingType != DialogType.None) {
-                    return;
-                }
-                // The state is set before Invoke, so a failure inside the call still leaves it as
-                // Progress until CloseLoadingDialog resets it.
-                showingType = DialogType.Progress;
+            // The state is set before Invoke, so a failure inside the call still leaves it as
+            // Progress until CloseLoadingDialog resets it.
+            if (!TryMarkShowing(DialogType.Progress)) {
+                return;
             }
 
             try
